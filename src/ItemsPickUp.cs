@@ -1,0 +1,9 @@
+using Assets.Scripts;
+using System;
+using UnityEngine;
+
+[Serializable]
+public class ItemsPickUp : MonoBehaviour {
+	public virtual void Main() {
+	}
+}

@@ -1,0 +1,26 @@
+using Assets.Scripts;
+using System;
+using UnityEngine;
+
+[Serializable]
+public class NpcChaController : MonoBehaviour {
+	private ChaSystem character;
+
+	public virtual void Start()
+	{
+		character = gameObject.GetComponent("ChaSystem") as ChaSystem;
+	}
+
+	/// <summary>
+	/// Passes a zero vector each physics step, so ChaSystem is driven every frame with no movement.
+	/// </summary>
+	public virtual void FixedUpdate()
+	{
+		Vector3 vec = Vector3.zero;
+		character.Move(vec, 1.0f);
+	}
+	
+	public virtual void Main()
+	{
+	}
+}

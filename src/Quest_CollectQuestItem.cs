@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty component with no quest logic.
+/// </summary>
+[System.Serializable]
+public class Quest_CollectQuestItem : MonoBehaviour { 
+
+}
