@@ -450,3 +450,4 @@ public class AllData : MonoBehaviour
 	
 	public virtual void Main(){}
 }
+public enum language { language_english, language_traditional, language_simplified }

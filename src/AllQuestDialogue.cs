@@ -3152,3 +3152,4 @@ public class AllQuestDialogue : MonoBehaviour {
 	public virtual void  Update (){
 	}
 }
+public enum language2 { language_english, language_traditional, language_simplified }

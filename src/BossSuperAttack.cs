@@ -127,3 +127,4 @@ public class BossSuperAttack : MonoBehaviour {
         Destroy(clonedObject, 2); 
     } 
 }
+public enum patternMove { followBoss, spinning, followNspin }

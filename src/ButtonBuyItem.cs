@@ -267,3 +267,4 @@ public class ButtonBuyItem : MonoBehaviour
 
     public GameObject PopUpNotRequire;
 }
+public enum buy_sell { buy, sell }

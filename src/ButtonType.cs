@@ -66,3 +66,4 @@ public class ButtonType : MonoBehaviour
 
  
 }
+public enum buttontype { okay, cancel, back, map, questlog, next, buy, sell, quit, start, retry, revive }

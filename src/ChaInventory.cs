@@ -28,3 +28,5 @@ public class ChaInventory : MonoBehaviour
 	
 	public virtual void  Update (){}
 }
+public class ItemSlot { }
+public class ItemManager { }

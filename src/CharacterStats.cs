@@ -249,7 +249,7 @@ public class CharacterStats : DmgManager
 
     }
 
-    public override void SetStats(int enemyDmg, int enemyHp, int enemyPoint)
+    public virtual void SetStats(int enemyDmg, int enemyHp, int enemyPoint)
     {
         HP = enemyHp;
         BaseDamage = enemyDmg;
@@ -257,7 +257,7 @@ public class CharacterStats : DmgManager
         Debug.Log("setstats");
     }
 
-    public override void SetMultiHit(GameObject n)
+    public virtual void SetMultiHit(GameObject n)
     {
         multiHitPrefab = n;
     }
@@ -267,7 +267,7 @@ public class CharacterStats : DmgManager
     /// example, hitpoint 50 at level 3 gives 140 HP. Current values also become the maximums, so
     /// this call fully refills HP and SP.
     /// </summary>
-    public override void CalculateStats()
+    public virtual void CalculateStats()
     {
         if (thisIsPlayer)
         {
@@ -306,7 +306,7 @@ public class CharacterStats : DmgManager
 
     }
 
-    public override void HealthBarCalculate()
+    public virtual void HealthBarCalculate()
     {
         if (((!chadeath) && thisIsPlayer))
         {
@@ -390,7 +390,7 @@ public class CharacterStats : DmgManager
     /// Mana is spent only when the cost is at most the current SP. A slot number outside 1 to 4
     /// still spends mana but fires no skill.
     /// </summary>
-    public override void CheckMpUsage(int mpusage, int slotnumber)
+    public virtual void CheckMpUsage(int mpusage, int slotnumber)
     {
         if ((mpusage <= SP))
         {
@@ -463,21 +463,21 @@ public class CharacterStats : DmgManager
 
     }
 
-    public override void ApplayEXP(int expgot)
+    public virtual void ApplayEXP(int expgot)
     {
     }
 
-    public override void GiveExpToKiller()
+    public virtual void GiveExpToKiller()
     {
         gamecontrol.RecordExp(EXPgive);
     }
 
-    public override void GiveGoldToKiller(int amount)
+    public virtual void GiveGoldToKiller(int amount)
     {
         gamecontrol.RecordGold(amount);
     }
 
-    public override void UpdateObjective()
+    public virtual void UpdateObjective()
     {
         ObjectiveManager objectivemanager = ((ObjectiveManager)(GameObject.Find("ObjectiveManager").GetComponent("ObjectiveManager")));
         if ((!thisIsBoss))
@@ -560,7 +560,7 @@ public class CharacterStats : DmgManager
     /// superdamage is returned even when the hit is ignored because the invulnerability window is
     /// active.
     /// </summary>
-    public override int HitBySuper(int superdamage)
+    public virtual int HitBySuper(int superdamage)
     {
         if ((getHitSuper == false))
         {
@@ -613,7 +613,7 @@ public class CharacterStats : DmgManager
 
     }
 
-    public override void AddFloatingText(Vector3 pos, string text)
+    public virtual void AddFloatingText(Vector3 pos, string text)
     {
         if ((((UnityEngine.Object)(FloatingText)) != null))
         {
@@ -629,7 +629,7 @@ public class CharacterStats : DmgManager
 
     }
 
-    public override void AddHitPoints(int addhp)
+    public virtual void AddHitPoints(int addhp)
     {
         // Potions do nothing to a dead character. The result is clamped to the maximum by Update.
         if ((!chadeath))
@@ -648,7 +648,7 @@ public class CharacterStats : DmgManager
         Debug.Log("add life");
     }
 
-    public override void AddManaPoints(int addmana)
+    public virtual void AddManaPoints(int addmana)
     {
         if ((!chadeath))
         {
@@ -671,7 +671,7 @@ public class CharacterStats : DmgManager
     /// value. The berserk particle is parented to the character and is not destroyed here.
     /// multiHitPrefab must be set through SetMultiHit first.
     /// </summary>
-    public override IEnumerator BerserkerMode(int berserkPower)
+    public virtual IEnumerator BerserkerMode(int berserkPower)
     {
         GameObject berserkup = null;
         berserkup = ((GameObject)(GameObject.Instantiate(ParticleBerserk, gameObject.transform.position, Quaternion.identity)));
@@ -688,7 +688,7 @@ public class CharacterStats : DmgManager
     /// While active, the character's berserkSpeed is 0.2. The effect object is destroyed when the
     /// time runs out.
     /// </summary>
-    public override IEnumerator InvincibleMode(int invincibleTime)
+    public virtual IEnumerator InvincibleMode(int invincibleTime)
     {
         GameObject invincibleup = null;
         invincibleup = ((GameObject)(GameObject.Instantiate(InvincibleFx, gameObject.transform.position, Quaternion.identity)));
@@ -699,12 +699,12 @@ public class CharacterStats : DmgManager
         GameObject.Destroy(invincibleup);
     }
 
-    public override void StopHPRegen()
+    public virtual void StopHPRegen()
     {
         HPregen = ((int)(0));
     }
 
-    public override void StopMPRegen()
+    public virtual void StopMPRegen()
     {
         SPregen = ((int)(0));
     }
@@ -713,7 +713,7 @@ public class CharacterStats : DmgManager
     /// The player is never killed here. It only stops taking HP damage, while other characters run
     /// the normal death sequence.
     /// </summary>
-    public override void DeadOrRevive()
+    public virtual void DeadOrRevive()
     {
         if ((thisIsPlayer))
         {
@@ -726,7 +726,7 @@ public class CharacterStats : DmgManager
 
     }
 
-    public override IEnumerator PlayDeadAnimation()
+    public virtual IEnumerator PlayDeadAnimation()
     {
         if (thisIsPlayer)
         {
@@ -743,7 +743,7 @@ public class CharacterStats : DmgManager
     /// Order matters here. The camera stops following and chadeath is set before any yield, so hits
     /// arriving during the sequence cannot start a second death.
     /// </summary>
-    public override IEnumerator Dead()
+    public virtual IEnumerator Dead()
     {
         if ((!chadeath))
         {
@@ -824,7 +824,7 @@ public class CharacterStats : DmgManager
     /// Revival sets HP to a flat 100 rather than to HPmax, and restores HPregen to 1 whatever it
     /// was before.
     /// </summary>
-    public override IEnumerator RevivePlayer()
+    public virtual IEnumerator RevivePlayer()
     {
         SoundManager soundmanager = ((SoundManager)(GameObject.Find("SoundManager").GetComponent("SoundManager")));
         soundmanager.ReviveSfx();
@@ -846,7 +846,7 @@ public class CharacterStats : DmgManager
     /// This works like Dead but pays no rewards and spawns no body. The object is deactivated
     /// before it is destroyed.
     /// </summary>
-    public override IEnumerator EndGameDead()
+    public virtual IEnumerator EndGameDead()
     {
         if ((!chadeath))
         {
@@ -879,7 +879,7 @@ public class CharacterStats : DmgManager
     /// Children are matched by name under src. Children of dst with no matching name keep their own
     /// pose but still receive the impulse if they have a rigidbody.
     /// </summary>
-    public override void CopyTransformsRecurse(Transform src, Transform dst)
+    public virtual void CopyTransformsRecurse(Transform src, Transform dst)
     {
         dst.position = ((Vector3)(src.position));
         dst.rotation = ((Quaternion)(src.rotation));
@@ -906,3 +906,4 @@ public class CharacterStats : DmgManager
         }
     }
 }
+public enum WeaponType { OneHandSword }

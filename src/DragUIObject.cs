@@ -552,3 +552,4 @@ public class DragUIObject : MonoBehaviour {
 		gameObject.guiTexture.color = Color.gray;
 	}
 }
+public enum itemtypes { }

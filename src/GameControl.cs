@@ -467,3 +467,4 @@ public class GameControl : MonoBehaviour
 	public virtual void  Main (){
 	}
 }
+public class ch { }

@@ -53,3 +53,4 @@ public class QuestBaseJS : MonoBehaviour {
 	{
 	}
 }
+namespace Assets.Scripts { }

@@ -1,0 +1,38 @@
+// The tests' one helper: a fresh engine and save folder for each test (the host's part).
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public abstract class GameTest : IDisposable
+{
+    protected readonly string SaveFolder = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
+
+    protected GameTest()
+    {
+        Host.Reset();
+        Host.Echo = false;
+        UnityEngine.Random.seed = 7;
+        Application.persistentDataPath = SaveFolder;
+    }
+
+    protected string SaveFile => Path.Combine(SaveFolder, "SaveData.xml");
+
+    /// <summary>Builds objects into the current scene, Awake held back until all are made.</summary>
+    protected static T Build<T>(Func<T> build)
+    {
+        T made = default;
+        Host.Build(() => made = build());
+        return made;
+    }
+
+    protected static T Find<T>(string name) where T : Component => Host.Find(name).GetComponent<T>();
+
+    public void Dispose()
+    {
+        if (Directory.Exists(SaveFolder)) Directory.Delete(SaveFolder, true);
+        Assert.Empty(Host.Errors);
+    }
+}
