@@ -23,8 +23,8 @@ public class AutoattackTrigger : MonoBehaviour
 	public virtual void OnTriggerStay( Collider hit)
 	{
 		if(hit.tag!="Player"){
-			// Retargeting happens only when chaattack.enemyPrefab equals the string "missing".
-			if(object.Equals(chaattack.enemyPrefab,"missing")){
+			// Retargeting happens only when the attacker has no live target.
+			if(!chaattack.enemyPrefab){
 				// Camera follows any object with DmgManager unless it is tagged Blocker.
 				if(hit.collider.gameObject.GetComponent("DmgManager"))
 				if(hit.collider.tag!="Blocker")

@@ -82,9 +82,11 @@ namespace UnityEngine
             Input.touches.Add(new Touch { position = new Vector2(r.x + r.width / 2, r.y + r.height / 2), phase = TouchPhase.Began });
             Frame();
         }
-        public static void Key(KeyCode key)
+        public static void Key(KeyCode key) => Key(key.ToString().ToLowerInvariant());
+        /// <summary>Presses the key of that name ("a", "escape") in the next frame.</summary>
+        public static void Key(string name)
         {
-            Input.keysDown.Add(key);
+            Input.keysDown.Add(name);
             Frame();
         }
         /// <summary>Presses the OnGUI button with that label in the next frame.</summary>

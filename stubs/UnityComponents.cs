@@ -87,10 +87,16 @@ namespace UnityEngine
         public bool playOnAwake = true;
         void Awake() { if (playOnAwake) isPlaying = true; }
         public void Play() => isPlaying = true;
+        public void Play(bool withChildren) => isPlaying = true;
         public void Stop() => isPlaying = false;
+        public void Stop(bool withChildren) => isPlaying = false;
+        /// <summary>No particles are simulated, so there are none to clear.</summary>
         public void Clear() { }
+        public void Clear(bool withChildren) { }
         public bool IsAlive() => isPlaying;
     }
+
+    public enum PlayMode { StopSameLayer, StopAll }
 
     public class AnimationState
     {
@@ -118,6 +124,7 @@ namespace UnityEngine
         public void AddClip(AnimationClip clip, string newName) => this[newName].clip = clip;
         public bool Play() => clip ? Play(clip.name) : false;
         public bool Play(string animation) { playing = animation; return true; }
+        public bool Play(string animation, PlayMode mode) => Play(animation);
         public void CrossFade(string animation) => playing = animation;
         public bool IsPlaying(string name) => playing == name;
         public void Stop() => playing = null;
@@ -147,11 +154,20 @@ namespace UnityEngine
     }
     public class BoxCollider : Collider { }
 
-    /// <summary>Move moves the transform; no collision is simulated.</summary>
+    /// <summary>Move moves the transform. No collision is simulated but the floor: it lies at the
+    /// height the character first moves from, and the character does not sink through it.</summary>
     public class CharacterController : Collider
     {
-        public bool isGrounded = true;
-        public void Move(Vector3 motion) => transform.position += motion;
+        float? floor;
+        public bool isGrounded { get; private set; } = true;
+        public void Move(Vector3 motion)
+        {
+            floor ??= transform.position.y;
+            Vector3 p = transform.position + motion;
+            isGrounded = p.y <= floor.Value + 1e-4f;
+            if (p.y < floor.Value) p.y = floor.Value;
+            transform.position = p;
+        }
     }
 
     public class Collision

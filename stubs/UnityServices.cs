@@ -30,11 +30,13 @@ namespace UnityEngine
     public static class Input
     {
         internal static readonly List<Touch> touches = new List<Touch>();
-        internal static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>();
+        internal static readonly HashSet<string> keysDown = new HashSet<string>();
         internal static readonly HashSet<int> mouseHeld = new HashSet<int>(), mouseUp = new HashSet<int>();
         public static int touchCount => touches.Count;
         public static Touch GetTouch(int index) => touches[index];
-        public static bool GetKeyDown(KeyCode key) => keysDown.Contains(key);
+        public static bool GetKeyDown(KeyCode key) => keysDown.Contains(key.ToString().ToLowerInvariant());
+        /// <summary>By the key's name: "a", "escape".</summary>
+        public static bool GetKeyDown(string name) => keysDown.Contains(name);
         public static Vector3 mousePosition { get; internal set; }
         public static bool GetMouseButton(int button) => mouseHeld.Contains(button);
         public static bool GetMouseButtonUp(int button) => mouseUp.Contains(button);
@@ -49,6 +51,13 @@ namespace UnityEngine
         public static bool Button(Rect position, string text) { shown.Add(text); return pressed.Contains(text); }
         public static void Label(Rect position, string text) => shown.Add(text);
         internal static void EndFrame() { pressed.Clear(); }
+    }
+
+    /// <summary>Editor drawing: nothing is drawn.</summary>
+    public static class Gizmos
+    {
+        public static Color color { get; set; }
+        public static void DrawWireSphere(Vector3 center, float radius) { }
     }
 
     public static class Screen
