@@ -4,7 +4,7 @@ using UnityScript.Lang;
 [Serializable]
 public class ItemID_old : MonoBehaviour
 {
-    private ItemState_old itemState;
+    private ItemState itemState;
     public int itemID;
     public GameObject highLight;
     public GameObject oriSpot;
@@ -20,8 +20,8 @@ public class ItemID_old : MonoBehaviour
 
     public virtual void Start()
     {
-        // Looks up the ItemState_old component on the object named ItemState.
-        itemState = GameObject.Find("ItemState").GetComponent("ItemState_old") as ItemState_old;
+        // Looks up the ItemState component on the object named ItemState.
+        itemState = GameObject.Find("ItemState").GetComponent("ItemState") as ItemState;
         showItemInfo = GameObject.Find("DisplayItemData");
     }
 

@@ -112,7 +112,7 @@ namespace UnityEngine
         internal static void Broadcast(string message)
         {
             foreach (var b in LiveBehaviours().ToList())
-                if (!b.destroyed && b.enabledValue && b.go.activeInHierarchy) Call(b, message, null, false);
+                if (b.started && !b.destroyed && b.enabledValue && b.go.activeInHierarchy) Call(b, message, null, false);
         }
 
         internal static void Frame()

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using UnityScript.Lang;
 [Serializable]
-public class ItemState_old : MonoBehaviour
+public class ItemState : MonoBehaviour
 {
     public int selectedItemID;
     public int itemPages;
@@ -14,8 +14,9 @@ public class ItemState_old : MonoBehaviour
     public int gold;
     public GameObject goldText;
     public String[] batch;
+    public Texture[] itemTexture;
 
-    public ItemState_old()
+    public ItemState()
     {
         gold = 100000;
     }
@@ -132,6 +133,14 @@ public class ItemState_old : MonoBehaviour
                 batch[1] = "unlocked";
             }
         }
+    }
+
+    /// <summary>
+    /// Adds the units bought to the selected item, or takes the units sold from it.
+    /// </summary>
+    public virtual void UpdateItemUnit(buy_sell mode, int units)
+    {
+        itemUnit[selectedItemID] = itemUnit[selectedItemID] + (mode == buy_sell.buy ? units : -units);
     }
 
     public virtual void Main()
