@@ -72,6 +72,7 @@ public IEnumerator TransitionScene()
 		yield return new WaitForSeconds (0.1f);
 		gameObject.guiTexture.texture = activatebutton[1];
 		yield return new WaitForSeconds (0.25f);
+		statDetail.saveStat();
 		popUpConfirm.SetActive(true);
 	}
 	else if(enableCancel)

@@ -96,10 +96,8 @@ public class DragUIObject : MonoBehaviour {
 				if(skillLevel==0)
 					skillLevel=1;
 			
-				// Upgrade cost grows with the square of the level here, e.g. base 50 at level 3
-				// costs 50*3*3 = 450 gold; the 200-400 ranges and UpgradeSkill use base*level
-				// instead, so the price shown can change after the first upgrade.
-				skillPrice = alldata.skillPrice100[(skillID-100)-1]*skillLevel*skillLevel;
+				// Upgrade cost is base*level, as in UpgradeSkill, e.g. base 50 at level 3 costs 150.
+				skillPrice = alldata.skillPrice100[(skillID-100)-1]*skillLevel;
 				
 				skillText.guiText.text = string.Empty
 				+skillName+"\n"

@@ -32,8 +32,8 @@ public void Start ()
 	// display arrays.
 	oriStat = new int[numberOfStats];
 	stats = new int[numberOfStats];
-	// Baseline points come from storage, while statPoint itself is not reloaded here.
-	oriStatPoint=storeData.statpoint;
+	// The points left and their baseline come from storage.
+	statPoint=oriStatPoint=storeData.statpoint;
 	stats[0] = storeData.hpRegen;
 	stats[1] = storeData.mpRegen;
 	stats[2] = storeData.baseDamage;
@@ -64,10 +64,12 @@ public void displayStatus()
 }
 
 /// <summary>
-/// Only the stats are written; statPoint is not stored here.
+/// Writes the stats and the points left, which become the baseline that Cancel restores.
 /// </summary>
 public void saveStat()
 {
+		storeData.statpoint=oriStatPoint=statPoint;
+		stats.CopyTo(oriStat, 0);
 		storeData.hpRegen=stats[0];
 		storeData.mpRegen=stats[1];
 		storeData.baseDamage=stats[2];

@@ -1,7 +1,7 @@
 // Stand-in for the Unity engine: the host driver, the stand-in's one class of its own (no Unity API).
 // It plays the host's part: registers scene builders, prefabs and Resources, steps frames on the
-// simulated clock, delivers taps, touches, keys, GUI button presses and keyboard text, and keeps the
-// console's log.
+// simulated clock, delivers taps, mouse drags, touches, keys, GUI button presses and keyboard text,
+// and keeps the console's log.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -18,7 +18,7 @@ namespace UnityEngine
         public static bool QuitCalled;
         /// <summary>The keyboard the game opened last.</summary>
         public static TouchScreenKeyboard Keyboard;
-        static readonly List<GameObject> taps = new List<GameObject>();
+        static readonly List<(GameObject go, string message)> taps = new List<(GameObject, string)>();
 
         /// <summary>A fresh, empty engine.</summary>
         public static void Reset()
@@ -65,14 +65,28 @@ namespace UnityEngine
         /// <summary>A tap on the object: OnMouseDown in the next frame, which runs.</summary>
         public static void Tap(GameObject go)
         {
-            taps.Add(go);
+            taps.Add((go, "OnMouseDown"));
+            Frame();
+        }
+        /// <summary>A mouse drag: pressed on the object (OnMouseDown), moved to the screen point
+        /// (OnMouseDrag) and released there (OnMouseUp), a frame each.</summary>
+        public static void Drag(GameObject go, Vector3 to)
+        {
+            Input.mouseHeld.Add(0);
+            Tap(go);
+            Input.mousePosition = to;
+            taps.Add((go, "OnMouseDrag"));
+            Frame();
+            Input.mouseHeld.Remove(0);
+            Input.mouseUp.Add(0);
+            taps.Add((go, "OnMouseUp"));
             Frame();
         }
         internal static void DeliverTaps()
         {
-            foreach (var go in taps.ToList())
+            foreach (var (go, message) in taps.ToList())
                 if (go.activeInHierarchy)
-                    foreach (var c in go.components.ToArray()) if (!c.destroyed) Engine.Call(c, "OnMouseDown", null, false);
+                    foreach (var c in go.components.ToArray()) if (!c.destroyed) Engine.Call(c, message, null, false);
             taps.Clear();
         }
         /// <summary>A finger put down at the centre of the object's screen element, in the next frame.</summary>
