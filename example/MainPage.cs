@@ -109,7 +109,49 @@ public static class MainPage
 
     public static Texture[] Looks(string name) => new[] { new Texture { name = name + "_normal" }, new Texture { name = name + "_pressed" } };
 
-    /// <summary>The main page: music, save, tables, fade, the start, delete and quit controls and their labels.</summary>
+    /// <summary>The login panel: email, Facebook, Google, skip and load-saved buttons (the sign-ins show
+    /// start), the login, register and load pages with their text fields and buttons, and "UploadFile".</summary>
+    static void Login(GameObject start)
+    {
+        var panel = Make("LoginPanel");
+        var floatText = Label("FloatText", null, false).gameObject;
+        var warning = Make("WarningPopUp", null, false);
+        Make("UploadFile").AddComponent<updownloadFile>();
+        LoginScript Page(string name, params string[] flags)
+        {
+            var page = Make(name, null, false).AddComponent<LoginScript>();
+            page.panel = panel;
+            page.floatText = floatText;
+            float y = 0.8f;
+            foreach (var flag in flags)
+            {
+                var go = Button(flag, 0.5f, y -= 0.1f, page.gameObject);
+                MonoBehaviour c = flag.EndsWith("box") ? go.AddComponent<TextField>() : go.AddComponent<LoginPageButton>();
+                c.GetType().GetField(flag).SetValue(c, true);
+                c.GetType().GetField("activatebutton").SetValue(c, Looks(flag));
+                if (c is TextField field) field.login_page = page.gameObject;
+            }
+            return page;
+        }
+        var login = Page("LoginPage", "userbox", "passwordbox", "submitLogin", "cancelLogin", "registerLogin");
+        login.registerPage = Page("RegisterPage", "reg_userbox", "reg_passwordbox", "reg_confirmbox", "submitRegister", "cancelRegister").gameObject;
+        var load = Page("LoadPage", "userbox", "passwordbox", "submitLoad", "cancelLoad");
+        load.loadSaved = true;
+        float x = 0;
+        foreach (var (name, flag, page) in new[] { ("EmailLogin", "normalLogin", login.gameObject), ("FacebookLogin", "fbLogin", start),
+                 ("GoogleLogin", "googleLogin", start), ("SkipLogin", "skipLogin", start), ("LoadSavedLogin", "loadsavedLogin", load.gameObject) })
+        {
+            var click = Button(name, x += 0.16f, 0.5f, panel).AddComponent<LoginClick>();
+            typeof(LoginClick).GetField(flag).SetValue(click, true);
+            click.page = page;
+            click.panel = panel;
+            click.floatText = floatText;
+            click.warningPopUp = warning;
+            click.callfbbutton = flag == "fbLogin";
+        }
+    }
+
+    /// <summary>The main page: music, save, tables, fade, the login panel, the start, delete and quit controls and their labels.</summary>
     public static void Build()
     {
         XmlStorage();
@@ -130,6 +172,8 @@ public static class MainPage
         var startLabel = start.gameObject.AddComponent<ButtonType>();
         startLabel.TextObject = start.transform.Find("StartLabel").gameObject;
         startLabel.chosen_button = buttontype.start;
+
+        Login(start.gameObject);
 
         var delete = Button("DeleteButton", 0.9f, 0.1f).AddComponent<bh>();
         delete.activatebutton = Looks("delete");

@@ -86,6 +86,7 @@ public class LoginClick : MonoBehaviour
 					Debug.Log ("LoadSaved Tomato!!!!!!!!");
 					page.SetActive (true);
 					panel.SetActive (false);
+					locked = false;
 			}
 			yield return new WaitForSeconds (1);
 			locked = false;

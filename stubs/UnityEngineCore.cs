@@ -311,16 +311,16 @@ namespace UnityEngine
         internal bool done;
         int readyFrame;
         float readyTime;
-        Coroutine waitFor;
+        object waitFor;
 
         internal void Wait(object instruction)
         {
             readyFrame = Engine.frame + 1;
             readyTime = instruction is WaitForSeconds w ? Time.time + w.seconds : 0;
-            waitFor = instruction as Coroutine;
+            waitFor = instruction;
         }
 
         internal bool Ready => Engine.frame >= readyFrame && Time.time + 1e-5f >= readyTime
-                               && (waitFor == null || waitFor.done);
+                               && !(waitFor is Coroutine c && !c.done) && !(waitFor is WWW w && !w.isDone);
     }
 }

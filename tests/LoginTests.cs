@@ -1,0 +1,124 @@
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+public class LoginTests : GameTest
+{
+    public LoginTests()
+    {
+        Host.Scene(MainPage.Scene, MainPage.Build);
+        Host.Open(MainPage.Scene);
+        Host.Frame();
+    }
+
+    static void Tap(string name, float seconds = 0.2f)
+    {
+        Host.Tap(GameObject.Find(name));
+        Host.Run(seconds);
+    }
+
+    static void Type(string field, string text)
+    {
+        Tap(field);
+        Host.Type(text);
+    }
+
+    static bool Shown(string name) => Host.Find(name).activeSelf;
+    static string Said => Host.Find("FloatText").guiText.text;
+    static StoreData Store => Find<StoreData>("XmlStorage");
+
+    static void Register(string user, string password, string confirm)
+    {
+        Tap("EmailLogin");
+        Tap("registerLogin");
+        Type("reg_userbox", user);
+        Type("reg_passwordbox", password);
+        Type("reg_confirmbox", confirm);
+        Tap("submitRegister", 3);
+    }
+
+    /// <summary>The main page again without the local save, as on a new device.</summary>
+    void NewDevice()
+    {
+        File.Delete(SaveFile);
+        Host.Open(MainPage.Scene);
+        Host.Frame();
+    }
+
+    [Fact]
+    public void EmailRegistrationNeedsMatchingPasswordsThenTheServerKnowsTheUser()
+    {
+        Register("ann@example.com", "secret", "secrat");
+        Assert.Equal("Password Not Match.", Said);
+        Type("reg_confirmbox", "secret");
+        Tap("submitRegister", 3);
+        Assert.Equal("intro_scene", Application.loadedLevelName);
+        Assert.Contains("<userID>1</userID>", File.ReadAllText(SaveFile));
+
+        NewDevice();
+        Tap("EmailLogin");
+        Type("userbox", "bob@example.com");
+        Type("passwordbox", "secret");
+        Tap("submitLogin", 1);
+        Assert.Equal("Login Fail.", Said);
+        Type("userbox", "ann@example.com");
+        Tap("submitLogin", 3);
+        Assert.Equal("Login Success.", Said);
+        Assert.False(Shown("LoginPage"));
+        Assert.Equal(1, Store.userID);
+        Assert.Equal("ann@example.com", Store.useremail);
+    }
+
+    [Fact]
+    public void LoginPagesOpenCancelAndOpenAgain()
+    {
+        Tap("EmailLogin");
+        Assert.True(Shown("LoginPage"));
+        Assert.False(Shown("LoginPanel"));
+        Tap("registerLogin");
+        Assert.True(Shown("RegisterPage"));
+        Tap("cancelRegister");
+        Assert.False(Shown("RegisterPage"));
+        Tap("cancelLogin");
+        Assert.False(Shown("LoginPage"));
+        Assert.True(Shown("LoginPanel"));
+        Tap("LoadSavedLogin");
+        Tap("cancelLoad");
+        Assert.True(Shown("LoginPanel"));
+        Tap("LoadSavedLogin");
+        Assert.True(Shown("LoadPage"));
+        Assert.False(Shown("LoginPanel"));
+    }
+
+    [Theory]
+    [InlineData("FacebookLogin")]
+    [InlineData("GoogleLogin")]
+    public void SignInRegistersANewPlayerAndLogsAKnownOneStraightIn(string button)
+    {
+        Tap(button, 3);
+        Assert.Equal("intro_scene", Application.loadedLevelName);
+        Assert.Contains("<userID>1</userID>", File.ReadAllText(SaveFile));
+
+        NewDevice();
+        Tap(button);
+        Assert.Equal(1, Store.userID);
+        Assert.False(Shown("LoginPanel"));
+        Assert.Equal(MainPage.Scene, Application.loadedLevelName);
+    }
+
+    [Fact]
+    public void TheSaveUploadedAtRegistrationLoadsIntoTheLocalSaveOnANewDevice()
+    {
+        Store.gold = 777;
+        Register("ann@example.com", "secret", "secret");
+        NewDevice();
+        Assert.Equal(100, Store.gold);
+        Tap("LoadSavedLogin");
+        Type("userbox", "ann@example.com");
+        Type("passwordbox", "secret");
+        Tap("submitLoad", 3);
+        Assert.Equal(777, Store.gold);
+        Assert.Contains("<gold>777</gold>", File.ReadAllText(SaveFile));
+        Assert.False(Shown("LoadPage"));
+    }
+}
