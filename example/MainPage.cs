@@ -67,6 +67,9 @@ public static class MainPage
                     "npcSlot superLevel100 superLevel200 superLevel300 superLevel400 3, potionAmount 50, " +
                     "skill_01_ID skill_02_ID skill_03_ID skill_04_ID leaderScore leaderName 10, weaponID 20, " +
                     "progressNPC completeNPC activeQuest activatedNPC 21");
+        store.playerLvl = 1;
+        store.hitpoint = 100;
+        store.manapoint = 50;
         return store;
     }
 

@@ -32,13 +32,7 @@ public class ChaTopdownController : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		if(!player)
-			return;
-		if(!objectFollowing)
-			objectFollowing = player.transform;
-		transform.position = objectFollowing.position + offset;
-		
-		if(battleIntro)
+		if(!player || battleIntro)
 			return;
 		
 		var moveDirection = Vector3.zero;
@@ -61,6 +55,18 @@ public class ChaTopdownController : MonoBehaviour
 			player.transform.LookAt(new Vector3(enemyPrefab.transform.position.x, player.transform.position.y, enemyPrefab.transform.position.z));
 			character.Attack();
 		}
+	}
+	
+	/// <summary>
+	/// Follows once everything has moved this frame.
+	/// </summary>
+	public virtual void LateUpdate()
+	{
+		if(!player)
+			return;
+		if(!objectFollowing)
+			objectFollowing = player.transform;
+		transform.position = objectFollowing.position + offset;
 	}
 	
 	/// <summary>

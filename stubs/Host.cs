@@ -90,10 +90,18 @@ namespace UnityEngine
             taps.Clear();
         }
         /// <summary>A finger put down at the centre of the object's screen element, in the next frame.</summary>
+        /// <summary>A world object is touched where the main camera shows it.</summary>
         public static void Touch(GameObject go)
         {
-            Rect r = go.GetComponent<GUIElement>().GetScreenRect();
-            Input.touches.Add(new Touch { position = new Vector2(r.x + r.width / 2, r.y + r.height / 2), phase = TouchPhase.Began });
+            var element = go.GetComponent<GUIElement>();
+            Rect r = element ? element.GetScreenRect() : default;
+            Touch(element ? new Vector2(r.x + r.width / 2, r.y + r.height / 2) : (Vector2)Camera.main.WorldToScreenPoint(go.transform.position));
+        }
+        /// <summary>A finger on that screen point (pixels from the bottom left) for the next frame;
+        /// Began, then Stationary while held.</summary>
+        public static void Touch(Vector2 position, TouchPhase phase = TouchPhase.Began)
+        {
+            Input.touches.Add(new Touch { position = position, phase = phase });
             Frame();
         }
         public static void Key(KeyCode key) => Key(key.ToString().ToLowerInvariant());

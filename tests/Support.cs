@@ -30,6 +30,14 @@ public abstract class GameTest : IDisposable
 
     protected static T Find<T>(string name) where T : Component => Host.Find(name).GetComponent<T>();
 
+    /// <summary>Runs frames until the condition holds, at most that many simulated seconds.</summary>
+    protected static void Until(Func<bool> condition, float seconds = 10)
+    {
+        float end = Time.time + seconds;
+        while (!condition() && Time.time < end) Host.Frame();
+        Assert.True(condition(), "not reached in " + seconds + " s");
+    }
+
     public void Dispose()
     {
         if (Directory.Exists(SaveFolder)) Directory.Delete(SaveFolder, true);
