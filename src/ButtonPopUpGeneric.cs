@@ -22,7 +22,7 @@ public class ButtonPopUpGeneric : MonoBehaviour
 	public bool enableVictoryScene;
 
 	/// <summary>
-	/// spamlock is never reset, so each button acts only once for its lifetime.
+	/// spamlock keeps a second press out until the button's action is done.
 	/// </summary>
 	private bool spamlock;
 
@@ -112,6 +112,7 @@ public class ButtonPopUpGeneric : MonoBehaviour
 					Application.LoadLevel("Town07_Castle");
 				}
 			}
+			spamlock = false;
 		}
 	}
 
