@@ -11,7 +11,7 @@ public class ChaSkillManager : ChaSkillBase
 		return;
 	
 	//if there is the skillnya..
-	if(cooldownTemp.Length>0 && (Time.time+cooldownTemp[SkillIndex[indexSkill]] >=  skillManage.GetCooldown(SkillIndex[indexSkill], SkillLevel[indexSkill]) &&
+	if(cooldownTemp.Length>0 && (cooldownTemp[SkillIndex[indexSkill]] > 0 &&
 			Time.time < skillManage.GetCooldown(SkillIndex[indexSkill],SkillLevel[indexSkill])+cooldownTemp[SkillIndex[indexSkill]]))
 	{}
 	else

@@ -17,11 +17,12 @@ public class HealthBar : UnityEngine.MonoBehaviour {
             }
         }
     public virtual void Start() {
+        CalculateStats();
 }
     public virtual void Update() {
 }
     /// <summary>
-    /// Must run before DeductLife; it sets the maximum that the percentage divides by.
+    /// Start runs it before any DeductLife; it sets the maximum that the percentage divides by.
     /// </summary>
     public virtual void CalculateStats() {
         defaultHitPoints = chahealth;

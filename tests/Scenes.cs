@@ -243,7 +243,8 @@ public static class Scenes
         }
         foreach (var name in new[] { "healthtext", "manatext", "healthbar_character", "manabar_character", "redhealthWarning" })
             Part(name, move.upperUI);
-        Part("CritCounter", move.upperUI).AddComponent<ScaleUpDown>();
+        var crit = Part("CritCounter", move.upperUI);
+        crit.AddComponent<ScaleUpDown>().textPrefab = crit;
         Fill(Make("ExperienceCounter").AddComponent<ExperienceCounter>(), true).expBar = Make("expBar").transform;
         Fill(Make("GoldCounter").AddComponent<GoldCounter>(), true);
 

@@ -1,0 +1,125 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+using static MainPage;
+
+public class BossTests : GameTest
+{
+    /// <summary>A boss prefab with one special ticked and its blades, bombs and traps under it; its
+    /// swings fall short, so only the specials hurt.</summary>
+    static GameObject Boss(string mode, GameObject loot)
+    {
+        var boss = Scenes.Enemy("Boss" + mode, loot).gameObject;
+        boss.GetComponent<CharacterStats>().thisIsBoss = true;
+        boss.GetComponent<CharacterStats>().PrimaryWeaponDistance = 0;
+        boss.animation.clip = new AnimationClip();
+        var super = boss.AddComponent<SuperBoss>();
+        typeof(SuperBoss).GetField(mode).SetValue(super, true);
+        super.bossPrefab = boss;
+        super.cooldownSuper = 1;
+        var start = Make("BombStart", boss).transform;
+        GameObject Bomb(bool homing)
+        {
+            var bomb = Make("Bomb", boss, false).AddComponent<HomingMissile>();
+            bomb.gameObject.AddComponent<BoxCollider>();
+            bomb.superHoming = bomb.homingMode = homing;
+            (bomb.speed, bomb.Damage, bomb.startTarget) = (5, 10, start);
+            bomb.explosionFX = Scenes.Part("explosionFX", boss, false);
+            return bomb.gameObject;
+        }
+        GameObject Trap()
+        {
+            var trap = Make("Trap", boss, false).AddComponent<InjuredPlayer>();
+            trap.gameObject.AddComponent<BoxCollider>();
+            (trap.trapMode, trap.Damage, trap.parentBoss) = (true, 10, boss);
+            trap.explosionFX = Scenes.Part("explosionFX", boss, false);
+            trap.startFX = Scenes.Part("startFX", boss, false);
+            return trap.gameObject;
+        }
+        super.crossPrefab = new[] { Bomb(false), Bomb(false) };
+        super.bombPrefab = new[] { Bomb(true), Bomb(true) };
+        super.trapPrefab = new[] { Trap(), Trap() };
+        Scenes.Fill(super);
+        return boss;
+    }
+
+    [Fact]
+    public void BossSpecialsCastHurtAndStopOnDeathEnemyCastsItsSkillForMana()
+    {
+        Host.Scene("scene_boss", () => Scenes.Battle(null));
+        Host.Open("scene_boss");
+        Find<StoreData>("XmlStorage").ChosenQuest = "boss_quest";
+        Scenes.Quest("boss_quest", 0, 0, 1);
+        var loot = Scenes.GoldLoot();
+        var modes = new[] { "whirlwindMode", "crossBombMode", "homingBombMode", "putTrapMode" };
+        var prefabs = modes.Select(m => Boss(m, loot)).ToArray();
+        var fire = prefabs[0].AddComponent<BossSuperAttack>();
+        var blast = prefabs[1].AddComponent<BossSuperAttack>();
+        (fire.fireSkill, fire.skillprefab, fire.skilltimer) = (true, Host.Prefab(Make("Fire")), 1);
+        (blast.bombSkill, blast.skillprefab, blast.skilltimer) = (true, Host.Prefab(Make("Blast")), 1);
+
+        var caster = Scenes.Enemy("Caster", loot);
+        (caster.SP, caster.PrimaryWeaponDistance) = (50, 0);
+        var skills = caster.gameObject.AddComponent<SkillManager>();
+        var fireball = Host.Prefab(Make("Fireball"));
+        fireball.AddComponent<SkillBase>();
+        skills.Skills = new[] { new Skill { SkillObject = fireball, Cooldown = new[] { 30f }, ManaCost = new[] { 20 } } };
+        var cast = caster.gameObject.AddComponent<ChaSkillManager>();
+        (cast.skillManage, cast.SkillIndex, cast.SkillLevel) = (skills, new[] { 0 }, new[] { 0 });
+
+        var spawn = Find<SpawnEnemy>("Spawner");
+        (spawn.Objectman, spawn.bossSpawn, spawn.bossAmount) = (prefabs.Prepend(caster.gameObject).ToArray(), true, 5);
+        Host.Run(1.2f);
+        var hero = GameObject.FindWithTag("Player").GetComponent<CharacterStats>();
+        Until(() => GameObject.Find("BossputTrapMode(Clone)"), 10);
+        var bosses = modes.Select(m => GameObject.Find("Boss" + m + "(Clone)").GetComponent<SuperBoss>()).ToArray();
+
+        Until(() => bosses[0].superPrefab.activeSelf && bosses[1].crossPrefab.All(c => c.activeSelf), 3);
+        Until(() => bosses[3].trapPrefab.All(t => t.activeSelf && !t.transform.parent) && bosses[2].bombPrefab.All(b => b.activeSelf), 5);
+        Until(() => GameObject.Find("Fire(Clone)"), 3);
+        Until(() => GameObject.Find("Blast(Clone)"), 6);
+
+        var bomb = bosses[2].bombPrefab[0];
+        Until(() => Vector3.Distance(bomb.transform.position, hero.transform.position) < 1, 5);
+        int hp = hero.HP;
+        bomb.SendMessage("OnTriggerEnter", hero.collider);
+        Assert.Equal(hp - 10, hero.HP);
+        Assert.False(bomb.activeSelf);
+        Assert.Equal(bosses[2].transform.Find("BombStart").position, bomb.transform.position);
+        Until(() => bomb.activeSelf, 3);
+        Assert.True(bomb.collider.enabled); // the engine reports triggers of enabled colliders only
+
+        var trap = bosses[3].trapPrefab[0];
+        hp = hero.HP;
+        for (int i = 0; i < 5; i++) { trap.SendMessage("OnTriggerStay", hero.collider); Host.Frame(); }
+        Assert.Equal(hp - 20, hero.HP);
+        trap.SendMessage("OnTriggerExit", hero.collider);
+        Assert.False(trap.activeSelf);
+        Assert.Same(bosses[3].transform, trap.transform.parent);
+
+        var enemy = GameObject.Find("Caster(Clone)").GetComponent<CharacterStats>();
+        Until(() => GameObject.Find("Fireball(Clone)"), 8);
+        Assert.Equal(30, enemy.SP);
+        Assert.Same(enemy.gameObject, GameObject.Find("Fireball(Clone)").GetComponent<SkillBase>().Owner);
+        Host.Run(3);
+        Assert.Equal(30, enemy.SP);
+
+        var sword = hero.transform.Find("Sword");
+        foreach (var boss in bosses) for (int i = 0; i < 3; i++) sword.SendMessage("OnTriggerEnter", boss.collider);
+        Host.Run(0.5f);
+        Assert.All(bosses, b => Assert.True(b.bossDead && !b.superPrefab.activeSelf && b.crossPrefab.Concat(b.bombPrefab).Concat(b.trapPrefab).All(g => !g.activeSelf)));
+    }
+}
+
+public class BossHealthBarTests : GameTest
+{
+    [Fact]
+    public void StartBossButtonTakesHundredOffTheFullBar()
+    {
+        var bar = Build(() => Scenes.Fill(Make("BossHealth").AddComponent<HealthBar>(), true));
+        bar.healthBar = Make("bar").transform;
+        Host.Button("StartBoss");
+        Assert.Equal("9900/10000", bar.healthtext.guiText.text);
+        Assert.Equal(0.99f, bar.healthBar.localScale.x);
+    }
+}
