@@ -64,9 +64,9 @@ public static class MainPage
     {
         var store = Make("XmlStorage").AddComponent<StoreData>();
         Size(store, "unlockPoint lockMap 7, level 6, itemSlot skillSlot itemBatchLock skillBatchLock chaLock 4, " +
-                    "npcSlot superLevel100 superLevel200 superLevel300 superLevel400 3, potionAmount 50, " +
+                    "superLevel100 superLevel200 superLevel300 superLevel400 3, potionAmount 50, " +
                     "skill_01_ID skill_02_ID skill_03_ID skill_04_ID leaderScore leaderName 10, weaponID 20, " +
-                    "progressNPC completeNPC activeQuest activatedNPC 21");
+                    "progressNPC completeNPC activeQuest activatedNPC npcSlot 21");
         store.playerLvl = 1;
         store.hitpoint = 100;
         store.manapoint = 50;

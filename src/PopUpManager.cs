@@ -43,7 +43,6 @@ public class PopUpManager : MonoBehaviour {
 	public int chatCount = -1;
 	[HideInInspector]
 	public int goldReward;
-	[HideInInspector]
 	public GameObject goldRewardText;
 	
 	[HideInInspector]

@@ -563,5 +563,6 @@ public class QuestLogManager : MonoBehaviour
         // Reward and progress text are blanked even when no slot matched.
         rewardText.guiText.text = string.Empty;
         progressText.guiText.text = string.Empty;
+        storedata.Save();
     }
 }

@@ -15,7 +15,7 @@ public class QuestTracker : MonoBehaviour
     {
         storedata = GameObject.Find("XmlStorage").GetComponent("StoreData") as StoreData;
         popupmanager = GameObject.Find("PopUpManager").GetComponent("PopUpManager") as PopUpManager;
-        activeQuest = new string[20];
+        activeQuest = new string[21];
         CheckQuestSlot();
     }
 

@@ -73,4 +73,10 @@ public class TeleporterNPC : MonoBehaviour
             }
         }
     }
+
+    // A tap on the shown teleporter opens the quest log with its battle button.
+    public virtual void OnMouseDown()
+    {
+        (GameObject.Find("QuestLogManager").GetComponent("QuestLogManager") as QuestLogManager).BattlePopUp2();
+    }
 }

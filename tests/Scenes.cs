@@ -21,13 +21,22 @@ public static class Scenes
         return go;
     }
 
-    /// <summary>Links every empty GameObject and ParticleSystem field of c to a new part under it.</summary>
+    /// <summary>Links every empty GameObject and ParticleSystem field of c that the inspector shows to a new part under it.</summary>
     public static T Fill<T>(T c, bool active = false) where T : Component
     {
-        foreach (var f in c.GetType().GetFields().Where(f => f.GetValue(c) == null))
+        foreach (var f in c.GetType().GetFields().Where(f => f.GetValue(c) == null && !f.IsDefined(typeof(HideInInspector), false)))
             if (f.FieldType == typeof(GameObject)) f.SetValue(c, Part(f.Name, c.gameObject, active));
             else if (f.FieldType == typeof(ParticleSystem)) f.SetValue(c, Part(f.Name, c.gameObject, active).particleSystem);
         return c;
+    }
+
+    /// <summary>The button script T on go, acting on that flag, with its normal and pressed looks.</summary>
+    static T Press<T>(GameObject go, string flag) where T : Component
+    {
+        var button = go.GetComponent<T>() ?? go.AddComponent<T>();
+        typeof(T).GetField(flag).SetValue(button, true);
+        typeof(T).GetField("activatebutton").SetValue(button, Looks(flag));
+        return button;
     }
 
     static string Source(string file)
@@ -114,7 +123,7 @@ public static class Scenes
         return cam;
     }
 
-    /// <summary>A town: its map, the hero's spawn point, three NPCs of map 1 and the managers.</summary>
+    /// <summary>A town: its map, the hero's spawn point, three NPCs of the map, the teleporter and the managers with their buttons.</summary>
     public static GameControlTown Town(int mapID)
     {
         XmlStorage();
@@ -126,11 +135,26 @@ public static class Scenes
         Make("Alert Camera");
         Make("ArrowIndicator");
         Make("LockManagerTown").AddComponent<LockManagerTown>();
-        Fill(Make("PopUpManager").AddComponent<PopUpManager>());
+        var pop = Fill(Make("PopUpManager").AddComponent<PopUpManager>());
+        foreach (var (part, flag) in new[] { (pop.questButtonYes, "enableYes"), (pop.questButtonNo, "enableNo"), (pop.questButtonNext, "enableNext"),
+                 (pop.questButtonNextStory, "enableNextStory"), (pop.questButtonReward, "enableReward"), (pop.questRewardNext, "enableRewardNext") })
+            Press<PopUpButton>(part, flag).parentPopUp = pop.questPopUp;
         var log = Fill(Make("QuestLogManager").AddComponent<QuestLogManager>());
-        log.buttonBattle.AddComponent<QuestLogButton>();
-        log.npcButton = Enumerable.Range(0, 21).Select(i => Part("NpcButton" + i, log.gameObject, false)).ToArray();
-        Size(log, "rewardValue npcIDSlot npcProgressSlot questText questProgress questReward completedLog 21");
+        foreach (var (part, flag) in new[] { (log.buttonClose, "enableClose"), (log.buttonAbandone, "enableAbandone"),
+                 (log.buttonNextRight, "enableNextRight"), (log.buttonNextLeft, "enableNextLeft"), (log.buttonBattle, "enableBattle") })
+            Press<QuestLogButton>(part, flag);
+        foreach (var next in new[] { log.buttonNextRight, log.buttonNextLeft }) { next.transform.parent = log.buttonBackground.transform; next.SetActive(true); }
+        log.npcButton = Enumerable.Range(0, 21).Select(i => Part("NpcButton" + i, log.questPage, false)).ToArray();
+        for (int i = 0; i < 21; i++) Press<QuestLogButton>(log.npcButton[i], "enableQuestPage").questPageID = i;
+        Size(log, "rewardValue npcProgressSlot questText questProgress questReward completedLog 21");
+        log.npcIDSlot = Enumerable.Range(0, 21).ToArray();
+        var teleporter = Make("Teleporter");
+        teleporter.transform.position = new Vector3(2, 0, -1);
+        teleporter.AddComponent<Renderer>();
+        teleporter.AddComponent<BoxCollider>();
+        var gate = teleporter.AddComponent<TeleporterNPC>();
+        gate.nameTag = Part("nameTag", teleporter);
+        gate.bubbleFX = Part("bubbleFX", teleporter);
 
         var town = Make("GameManagerTown");
         town.AddComponent<GUITexture>();
