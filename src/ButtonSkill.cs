@@ -83,6 +83,7 @@ public class ButtonSkill : MonoBehaviour
   		
   		// forSlot is 1-based, so slot 1 reads skillSlot[0].
   		skillID=storedata.skillSlot[forSlot-1];
+  		Start(); // the offset follows the skill just read; Start ran before it was known
   		
   		alldata = GameObject.Find("DataReader").GetComponent("AllData") as AllData;
  		

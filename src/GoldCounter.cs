@@ -49,6 +49,8 @@ public class GoldCounter : UnityEngine.MonoBehaviour {
     /// pause.
     /// </summary>
     public virtual System.Collections.IEnumerator TotalingGold(int goldCollected) {
+            // Read again: a revive may have spent gold since Start.
+            TotalGold = CurrentGold = storedata.gold;
             TotalGold += goldCollected;
             GoldGained += goldCollected;
             goldtext.guiText.text = "Total Gold : " + CurrentGold;

@@ -249,9 +249,7 @@ public class InterfaceManager
         victoryLog.SetActive(true);
         HideButtonQuitMenu();
         ExperienceCounter levelup = null;
-        // The component is looked up by the name LevelUp and cast to ExperienceCounter. The cast
-        // gives null if those names stop matching.
-        levelup = (GameObject.Find("ExperienceCounter").GetComponent("LevelUp")) as ExperienceCounter;
+        levelup = (GameObject.Find("ExperienceCounter").GetComponent("ExperienceCounter")) as ExperienceCounter;
         // The experience and gold totals run at the same time, and each counts on its own.
         StartCoroutine_Auto(levelup.TotalingExp(expCollected));
         GoldCounter goldcounter = null;
@@ -274,7 +272,7 @@ public class InterfaceManager
         victoryLog.SetActive(true);
         HideButtonQuitMenu();
         ExperienceCounter levelup = null;
-        levelup = (GameObject.Find("ExperienceCounter").GetComponent("LevelUp")) as ExperienceCounter;
+        levelup = (GameObject.Find("ExperienceCounter").GetComponent("ExperienceCounter")) as ExperienceCounter;
         StartCoroutine_Auto(levelup.TotalingExp(expCollected));
         GoldCounter goldcounter = null;
         goldcounter = (GameObject.Find("GoldCounter").GetComponent("GoldCounter")) as GoldCounter;

@@ -81,15 +81,15 @@ public class SuperAttack : MonoBehaviour {
 			// Slots 2 to 4 add level times the Inspector damage to the table value, e.g. 20 + 3 *
 			// 10 = 50.
 			damage = alldata.superDamage02[superID-1]+(superLevel*damage);
-			textToShow = alldata.textFX01[superID-1];
+			textToShow = alldata.textFX02[superID-1];
 		}else if(forSlot==3){
 			superLevel = storedata.superLevel300[superID-1];
 			damage = alldata.superDamage03[superID-1]+(superLevel*damage);
-			textToShow = alldata.textFX01[superID-1];
+			textToShow = alldata.textFX03[superID-1];
 		}else if(forSlot==4){
 			superLevel = storedata.superLevel400[superID-1];
 			damage = alldata.superDamage04[superID-1]+(superLevel*damage);
-			textToShow = alldata.textFX01[superID-1];
+			textToShow = alldata.textFX04[superID-1];
 		}
    }
 	

@@ -225,7 +225,7 @@ public static class Scenes
         var face = Fill(ui.AddComponent<InterfaceManager>());
         face.effectPivot = Enumerable.Range(0, 8).Select(i => Make("Pivot" + i, ui)).ToArray();
         face.textWarning.AddComponent<FadingGeneric>();
-        Fill(face.leaderboardPrefab.AddComponent<Leaderboard>());
+        Size(Fill(face.leaderboardPrefab.AddComponent<Leaderboard>()), "playerName playerScore 10");
 
         for (int i = 1; i <= 4; i++)
         {
@@ -243,7 +243,8 @@ public static class Scenes
         }
         foreach (var name in new[] { "healthtext", "manatext", "healthbar_character", "manabar_character", "redhealthWarning" })
             Part(name, move.upperUI);
-        Part("CritCounter", move.upperUI).AddComponent<ScaleUpDown>();
+        var crit = Part("CritCounter", move.upperUI);
+        crit.AddComponent<ScaleUpDown>().textPrefab = crit;
         Fill(Make("ExperienceCounter").AddComponent<ExperienceCounter>(), true).expBar = Make("expBar").transform;
         Fill(Make("GoldCounter").AddComponent<GoldCounter>(), true);
 
