@@ -249,7 +249,7 @@ public static class Scenes
         var face = Fill(ui.AddComponent<InterfaceManager>());
         face.effectPivot = Enumerable.Range(0, 8).Select(i => Make("Pivot" + i, ui)).ToArray();
         face.textWarning.AddComponent<FadingGeneric>();
-        Fill(face.leaderboardPrefab.AddComponent<Leaderboard>());
+        Size(Fill(face.leaderboardPrefab.AddComponent<Leaderboard>()), "playerName playerScore 10");
 
         for (int i = 1; i <= 4; i++)
         {
