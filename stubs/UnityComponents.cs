@@ -121,12 +121,9 @@ namespace UnityEngine
                 return s;
             }
         }
-        public void AddClip(AnimationClip clip, string newName) => this[newName].clip = clip;
         public bool Play() => clip ? Play(clip.name) : false;
         public bool Play(string animation) { playing = animation; return true; }
         public bool Play(string animation, PlayMode mode) => Play(animation);
-        public void CrossFade(string animation) => playing = animation;
-        public bool IsPlaying(string name) => playing == name;
         public void Stop() => playing = null;
     }
 
@@ -176,8 +173,6 @@ namespace UnityEngine
         public GameObject gameObject => collider ? collider.gameObject : null;
         public Transform transform => collider ? collider.transform : null;
     }
-
-    public enum ForceMode { Force, Impulse }
 
     public class Rigidbody : Component
     {
