@@ -112,8 +112,8 @@ public static class MainPage
 
     public static Texture[] Looks(string name) => new[] { new Texture { name = name + "_normal" }, new Texture { name = name + "_pressed" } };
 
-    /// <summary>The login panel: email, Facebook, Google, skip and load-saved buttons (the sign-ins show
-    /// start), the login, register and load pages with their text fields and buttons, and "UploadFile".</summary>
+    /// <summary>The login panel: email, Facebook, Google, skip and load-saved buttons (the sign-ins and
+    /// skip show the start button, hidden until then), the login, register and load pages with their text fields and buttons, and "UploadFile".</summary>
     static void Login(GameObject start)
     {
         var panel = Make("LoginPanel");
@@ -166,7 +166,7 @@ public static class MainPage
         fading.fadeOn = false; fading.fadeOff = true; fading.fadeGraphic = true;
         fade.guiTexture.color = new Color(0, 0, 0, 1);
 
-        var start = Button("StartButton", 0.5f, 0.3f).AddComponent<GenericChangeScene>();
+        var start = Button("StartButton", 0.5f, 0.3f, null, false).AddComponent<GenericChangeScene>();
         start.activatebutton = Looks("start");
         start.sceneName = "WorldMap";
         start.enableFade = true;

@@ -10,6 +10,10 @@ public class MainPageTests : GameTest
         Host.Scene(MainPage.Scene, MainPage.Build);
         Host.Open(MainPage.Scene);
         Host.Frame();
+        Assert.Null(GameObject.Find("StartButton"));
+        Host.Tap(GameObject.Find("SkipLogin"));
+        Assert.NotNull(GameObject.Find("StartButton"));
+        Host.Frame();
     }
 
     [Fact]
