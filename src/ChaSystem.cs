@@ -51,10 +51,11 @@ public class ChaSystem : MonoBehaviour
 		if(stopForDead || Time.time < nextAttack)
 			return;
 		float clipSpeed = 1 + speedAttack + berserkSpeed;
+		float swing = animation["attack"].length / clipSpeed;
 		animation["attack"].speed = clipSpeed;
 		animation.Play("attack");
-		nextAttack = Time.time + animation["attack"].length / clipSpeed;
-		motor.StopForAttack(animation["attack"].length / clipSpeed);
+		nextAttack = Time.time + swing;
+		motor.StopForAttack(swing);
 		
 		GameObject target = chaattack.enemyPrefab;
 		if(target && characterstats && Vector3.Distance(target.transform.position, transform.position) <= characterstats.PrimaryWeaponDistance)

@@ -20,6 +20,12 @@ public class LoginScript : MonoBehaviour
 	private StoreData storeData;
 	private updownloadFile upDownloadFile;
 
+	public virtual void Start ()
+	{
+		storeData = GameObject.Find ("XmlStorage").GetComponent ("StoreData") as StoreData;
+		upDownloadFile = GameObject.Find ("UploadFile").GetComponent ("updownloadFile") as updownloadFile;
+	}
+
 	public virtual void cancelHandler ()
 	{
 		gameObject.SetActive (false);
@@ -63,7 +69,6 @@ public class LoginScript : MonoBehaviour
 			yield return StartCoroutine (ShowText ("Password Not Match."));
 			yield break;
 		}
-		storeData = GameObject.Find ("XmlStorage").GetComponent ("StoreData") as StoreData;
 		int userID = storeData.userID;
 		if (userID == 0) {
 			//Get free id
@@ -100,8 +105,6 @@ public class LoginScript : MonoBehaviour
 	// Keeps the user's id and credentials in the save.
 	void KeepUser (int userID)
 	{
-		storeData = GameObject.Find ("XmlStorage").GetComponent ("StoreData") as StoreData;
-		upDownloadFile = GameObject.Find ("UploadFile").GetComponent ("updownloadFile") as updownloadFile;
 		storeData.userID = userID;
 		storeData.useremail = username;
 		storeData.userpassword = password;

@@ -89,8 +89,8 @@ namespace UnityEngine
                     foreach (var c in go.components.ToArray()) if (!c.destroyed) Engine.Call(c, message, null, false);
             taps.Clear();
         }
-        /// <summary>A finger put down at the centre of the object's screen element, in the next frame.</summary>
-        /// <summary>A world object is touched where the main camera shows it.</summary>
+        /// <summary>A finger put down at the centre of the object's screen element, in the next frame;
+        /// a world object is touched where the main camera shows it.</summary>
         public static void Touch(GameObject go)
         {
             var element = go.GetComponent<GUIElement>();

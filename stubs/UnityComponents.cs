@@ -139,9 +139,9 @@ namespace UnityEngine
             float tmin = 0, tmax = maxDistance;
             for (int i = 0; i < 3; i++)
             {
-                float o = ray.origin[i], d = ray.direction[i];
-                if (Mathf.Abs(d) < 1e-6f) { if (o < c[i] - Mathf.Abs(h[i]) || o > c[i] + Mathf.Abs(h[i])) return false; continue; }
-                float t1 = (c[i] - Mathf.Abs(h[i]) - o) / d, t2 = (c[i] + Mathf.Abs(h[i]) - o) / d;
+                float o = ray.origin[i], d = ray.direction[i], min = c[i] - Mathf.Abs(h[i]), max = c[i] + Mathf.Abs(h[i]);
+                if (Mathf.Abs(d) < 1e-6f) { if (o < min || o > max) return false; continue; }
+                float t1 = (min - o) / d, t2 = (max - o) / d;
                 tmin = Mathf.Max(tmin, Mathf.Min(t1, t2)); tmax = Mathf.Min(tmax, Mathf.Max(t1, t2));
                 if (tmin > tmax) return false;
             }

@@ -98,21 +98,29 @@ namespace UnityEngine
             foreach (var c in go.components.ToArray())
             {
                 if (c.awoken && c is Behaviour b && b.enabledValue) Call(c, "OnDisable", null, false);
-                foreach (var co in coroutines.Where(x => x.owner == c)) co.done = true;
+                StopCoroutines(c);
             }
             foreach (var child in go.transform.children.ToList())
                 if (child.go.activeSelfValue) Deactivated(child.go);
         }
 
-        internal static IEnumerable<Behaviour> LiveBehaviours() =>
-            objects.ToList().Where(g => g.activeInHierarchy)
-                   .SelectMany(g => g.components.ToList()).OfType<Behaviour>()
-                   .Where(b => !b.destroyed && b.awoken && b.enabledValue);
+        static void StopCoroutines(Component c)
+        {
+            foreach (var co in coroutines.Where(x => x.owner == c)) co.done = true;
+        }
+
+        /// <summary>Awake, enabled, not destroyed and on an active object: it gets the frame's messages.</summary>
+        static bool Live(Behaviour b) => !b.destroyed && b.awoken && b.enabledValue && b.go.activeInHierarchy;
+
+        /// <summary>The behaviours live as the phase begins; each is checked again when its turn comes,
+        /// as an earlier one may have switched it off.</summary>
+        static List<Behaviour> LiveBehaviours() =>
+            objects.ToList().SelectMany(g => g.components.ToList()).OfType<Behaviour>().Where(Live).ToList();
 
         internal static void Broadcast(string message)
         {
-            foreach (var b in LiveBehaviours().ToList())
-                if (b.started && !b.destroyed && b.enabledValue && b.go.activeInHierarchy) Call(b, message, null, false);
+            foreach (var b in LiveBehaviours())
+                if (b.started && Live(b)) Call(b, message, null, false);
         }
 
         internal static void Frame()
@@ -120,8 +128,8 @@ namespace UnityEngine
             frame++;
             Time.deltaTime = Host.Step * Time.timeScale;
             Time.time += Time.deltaTime;
-            foreach (var b in LiveBehaviours().Where(b => !b.started).ToList())
-                if (!b.destroyed && b.enabledValue && b.go.activeInHierarchy && !b.started) { b.started = true; Call(b, "Start", null, false); }
+            foreach (var b in LiveBehaviours())
+                if (!b.started && Live(b)) { b.started = true; Call(b, "Start", null, false); }
             Broadcast("FixedUpdate");
             Host.DeliverTaps();
             Broadcast("Update");
@@ -203,7 +211,7 @@ namespace UnityEngine
             else if (obj is Component c && !(c is Transform))
             {
                 if (c.awoken && c is Behaviour b && b.enabledValue && c.go.activeInHierarchy) Call(c, "OnDisable", null, false);
-                foreach (var co in coroutines.Where(x => x.owner == c)) co.done = true;
+                StopCoroutines(c);
                 if (c.awoken) Call(c, "OnDestroy", null, false);
                 c.destroyed = true;
                 c.go.components.Remove(c);
