@@ -56,6 +56,15 @@ public static class MainPage
         return go;
     }
 
+    /// <summary>The script T on go (added if it has none), with its bool field of that name set, as
+    /// the inspector's tick boxes choose what a button does.</summary>
+    public static T Flag<T>(GameObject go, string flag) where T : Component
+    {
+        var c = go.GetComponent<T>() ?? go.AddComponent<T>();
+        typeof(T).GetField(flag).SetValue(c, true);
+        return c;
+    }
+
     public static GUIText Label(string name, GameObject parent = null, bool active = true) =>
         Make(name, parent, active).AddComponent<GUIText>();
 
@@ -129,8 +138,7 @@ public static class MainPage
             foreach (var flag in flags)
             {
                 var go = Button(flag, 0.5f, y -= 0.1f, page.gameObject);
-                MonoBehaviour c = flag.EndsWith("box") ? go.AddComponent<TextField>() : go.AddComponent<LoginPageButton>();
-                c.GetType().GetField(flag).SetValue(c, true);
+                MonoBehaviour c = flag.EndsWith("box") ? Flag<TextField>(go, flag) : Flag<LoginPageButton>(go, flag);
                 c.GetType().GetField("activatebutton").SetValue(c, Looks(flag));
                 if (c is TextField field) field.login_page = page.gameObject;
             }
@@ -144,8 +152,7 @@ public static class MainPage
         foreach (var (name, flag, page) in new[] { ("EmailLogin", "normalLogin", login.gameObject), ("FacebookLogin", "fbLogin", start),
                  ("GoogleLogin", "googleLogin", start), ("SkipLogin", "skipLogin", start), ("LoadSavedLogin", "loadsavedLogin", load.gameObject) })
         {
-            var click = Button(name, x += 0.16f, 0.5f, panel).AddComponent<LoginClick>();
-            typeof(LoginClick).GetField(flag).SetValue(click, true);
+            var click = Flag<LoginClick>(Button(name, x += 0.16f, 0.5f, panel), flag);
             click.page = page;
             click.panel = panel;
             click.floatText = floatText;

@@ -13,8 +13,7 @@ public class BossTests : GameTest
         boss.GetComponent<CharacterStats>().thisIsBoss = true;
         boss.GetComponent<CharacterStats>().PrimaryWeaponDistance = 0;
         boss.animation.clip = new AnimationClip();
-        var super = boss.AddComponent<SuperBoss>();
-        typeof(SuperBoss).GetField(mode).SetValue(super, true);
+        var super = Flag<SuperBoss>(boss, mode);
         super.bossPrefab = boss;
         super.cooldownSuper = 1;
         var start = Make("BombStart", boss).transform;
@@ -48,7 +47,7 @@ public class BossTests : GameTest
     {
         Host.Scene("scene_boss", () => Scenes.Battle(null));
         Host.Open("scene_boss");
-        Find<StoreData>("XmlStorage").ChosenQuest = "boss_quest";
+        Store.ChosenQuest = "boss_quest";
         Scenes.Quest("boss_quest", 0, 0, 1);
         var loot = Scenes.GoldLoot();
         var modes = new[] { "whirlwindMode", "crossBombMode", "homingBombMode", "putTrapMode" };

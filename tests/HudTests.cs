@@ -168,8 +168,7 @@ public class HudTests : GameTest
         var ui = Find<InterfaceManager>("InterfaceManager");
         ButtonRevive Button(GameObject popup, string flag)
         {
-            var button = Scenes.Part(flag, popup).AddComponent<ButtonRevive>();
-            typeof(ButtonRevive).GetField(flag).SetValue(button, true);
+            var button = Flag<ButtonRevive>(Scenes.Part(flag, popup), flag);
             (button.parentPopUp, button.noPotPopUp) = (ui.popupRevive, ui.popupNoPot);
             return button;
         }
@@ -255,6 +254,6 @@ public class HudTests : GameTest
         Host.Type("Anisa");
         var board = Host.Find("leaderboardPrefab").GetComponent<Leaderboard>();
         Assert.Equal(("Saladin", "30", "TOTAL : 0"), (board.leaderText.guiText.text, board.scoreText.guiText.text, board.totalText.guiText.text));
-        Assert.Equal(("Saladin", 30), (Find<StoreData>("XmlStorage").leaderName[9], Find<StoreData>("XmlStorage").leaderScore[9]));
+        Assert.Equal(("Saladin", 30), (Store.leaderName[9], Store.leaderScore[9]));
     }
 }

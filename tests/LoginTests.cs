@@ -4,18 +4,7 @@ using Xunit;
 
 public class LoginTests : GameTest
 {
-    public LoginTests()
-    {
-        Host.Scene(MainPage.Scene, MainPage.Build);
-        Host.Open(MainPage.Scene);
-        Host.Frame();
-    }
-
-    static void Tap(string name, float seconds = 0.2f)
-    {
-        Host.Tap(GameObject.Find(name));
-        Host.Run(seconds);
-    }
+    public LoginTests() => OpenMainPage();
 
     static void Type(string field, string text)
     {
@@ -25,7 +14,6 @@ public class LoginTests : GameTest
 
     static bool Shown(string name) => Host.Find(name).activeSelf;
     static string Said => Host.Find("FloatText").guiText.text;
-    static StoreData Store => Find<StoreData>("XmlStorage");
 
     static void Register(string user, string password, string confirm)
     {

@@ -7,9 +7,7 @@ public class MainPageTests : GameTest
 {
     public MainPageTests()
     {
-        Host.Scene(MainPage.Scene, MainPage.Build);
-        Host.Open(MainPage.Scene);
-        Host.Frame();
+        OpenMainPage();
         Assert.Null(GameObject.Find("StartButton"));
         Host.Tap(GameObject.Find("SkipLogin"));
         Assert.NotNull(GameObject.Find("StartButton"));
@@ -105,10 +103,8 @@ public class SaveTests : GameTest
 {
     StoreData Start()
     {
-        Host.Scene(MainPage.Scene, MainPage.Build);
-        Host.Open(MainPage.Scene);
-        Host.Frame();
-        return Find<StoreData>("XmlStorage");
+        OpenMainPage();
+        return Store;
     }
 
     [Fact]

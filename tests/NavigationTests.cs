@@ -6,13 +6,6 @@ using static MainPage;
 
 public class NavigationTests : GameTest
 {
-    static T Flag<T>(GameObject go, string flag) where T : Component
-    {
-        var c = go.AddComponent<T>();
-        typeof(T).GetField(flag).SetValue(c, true);
-        return c;
-    }
-
     [Fact]
     public void MenuButtonsOpenGoBackCloseQuitLoadAndBackKeyPausesOrGoesBack()
     {
@@ -71,7 +64,7 @@ public class NavigationTests : GameTest
     {
         Host.Scene("scene_01type1", () => Scenes.Battle(Scenes.Enemy("Soldier", Scenes.GoldLoot()).gameObject));
         Host.Open("scene_01type1");
-        Find<StoreData>("XmlStorage").ChosenQuest = "scene0_quest0";
+        Store.ChosenQuest = "scene0_quest0";
         Scenes.Quest("scene0_quest0", 0, 0, 5);
         var face = Find<InterfaceManager>("InterfaceManager");
         Flag<ButtonPopUpGeneric>(face.buttonQuitMenu, "enableOpenQuitMenu");
@@ -179,7 +172,7 @@ public class DebugPanelTests : GameTest
         Host.Button("+");
         Host.Button("Re-Quest");
         Host.Run(1.2f);
-        Assert.Equal("scene2_quest2", Find<StoreData>("XmlStorage").ChosenQuest);
+        Assert.Equal("scene2_quest2", Store.ChosenQuest);
         Assert.Equal(2, Find<ObjectiveManager>("ObjectiveManager").npcID);
     }
 

@@ -201,24 +201,20 @@ public class PrepTests : GameTest
         Assert.Equal("Skill102", Host.Find("Skill2").guiTexture.texture.name);
 
         Assert.EndsWith("Level 2\n400g to upgrade", Host.Find("Skill101Text").guiText.text);
-        Host.Tap(Host.Find("Skill101Buy"));
-        Host.Run(0.2f);
+        Tap("Skill101Buy");
         Assert.Equal((600, 3), (store.gold, store.superLevel100[0]));
-        Host.Tap(Host.Find("Potion1Buy"));
-        Host.Run(0.2f);
+        Tap("Potion1Buy");
         Assert.Equal((200, 1), (store.gold, store.potionAmount[1]));
         Assert.Contains("<gold>200</gold>", File.ReadAllText(SaveFile));
         Assert.False(Host.Find("warningText").guiText.enabled);
-        Host.Tap(Host.Find("Potion1Buy"));
-        Host.Run(0.2f);
+        Tap("Potion1Buy");
         Assert.Equal((200, 1), (store.gold, store.potionAmount[1]));
         Assert.True(Host.Find("warningText").guiText.enabled);
 
         DragOnto("Potion1", "Item1");
         Assert.Equal(1, slots.slotItemUsed[0]);
 
-        Host.Tap(Host.Find("BattleBttn"));
-        Host.Run(0.2f);
+        Tap("BattleBttn");
         Host.Tap(Host.Find("Confirm"));
         Host.Run(1.3f);
         Assert.Equal("Battle01", Application.loadedLevelName);

@@ -5,7 +5,6 @@ using Xunit;
 
 public class QuestTests : GameTest
 {
-    static StoreData Store => Find<StoreData>("XmlStorage");
     static AllQuestDialogue Lines => Find<AllQuestDialogue>("QuestDialogue");
     static QuestLogManager Log => Find<QuestLogManager>("QuestLogManager");
     static string Shown => Host.Find("questPopUpText").guiText.text;
@@ -17,13 +16,6 @@ public class QuestTests : GameTest
         Host.Open("Town");
         save(Store);
         Until(() => Host.Find("questPopUp").activeSelf, 5);
-    }
-
-    /// <summary>Taps a screen button and waits out its 0.1 s press.</summary>
-    static void Tap(string name)
-    {
-        Host.Tap(Host.Find(name));
-        Host.Run(0.2f);
     }
 
     /// <summary>Touches the NPC, reads its quest to the end and says Yes.</summary>

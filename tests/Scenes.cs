@@ -33,8 +33,7 @@ public static class Scenes
     /// <summary>The button script T on go, acting on that flag, with its normal and pressed looks.</summary>
     static T Press<T>(GameObject go, string flag) where T : Component
     {
-        var button = go.GetComponent<T>() ?? go.AddComponent<T>();
-        typeof(T).GetField(flag).SetValue(button, true);
+        var button = Flag<T>(go, flag);
         typeof(T).GetField("activatebutton").SetValue(button, Looks(flag));
         return button;
     }

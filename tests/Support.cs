@@ -30,6 +30,23 @@ public abstract class GameTest : IDisposable
 
     protected static T Find<T>(string name) where T : Component => Host.Find(name).GetComponent<T>();
 
+    protected static StoreData Store => Find<StoreData>("XmlStorage");
+
+    /// <summary>Opens the main page and runs its first frame.</summary>
+    protected static void OpenMainPage()
+    {
+        Host.Scene(MainPage.Scene, MainPage.Build);
+        Host.Open(MainPage.Scene);
+        Host.Frame();
+    }
+
+    /// <summary>Taps the shown object of that name and waits out its press (0.2 s unless given).</summary>
+    protected static void Tap(string name, float seconds = 0.2f)
+    {
+        Host.Tap(GameObject.Find(name));
+        Host.Run(seconds);
+    }
+
     /// <summary>Runs frames until the condition holds, at most that many simulated seconds.</summary>
     protected static void Until(Func<bool> condition, float seconds = 10)
     {

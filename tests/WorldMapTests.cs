@@ -48,12 +48,6 @@ public class WorldMapTests : GameTest
         Host.Frame();
     }
 
-    void Press(string name)
-    {
-        Host.Tap(Host.Find(name));
-        Host.Run(0.2f);
-    }
-
     [Fact]
     public void SelectAnUnlockedMapConfirmAndGoToItsTown()
     {
@@ -61,28 +55,28 @@ public class WorldMapTests : GameTest
         Assert.Equal("Damascus Market", Host.Find("Text1").guiText.text);
         Assert.Equal("Locked", Host.Find("Text2").guiText.text);
         Assert.Equal(Color.black, Host.Find("Map2").guiTexture.color);
-        Press("Map2");
+        Tap("Map2");
         Assert.Equal("", title.text);
 
-        Press("ToChallenges");
+        Tap("ToChallenges");
         Assert.False(Host.Find("Towns").activeSelf);
-        Press("Challenge3");
+        Tap("Challenge3");
         Assert.Equal("Desert", title.text);
-        Press("ToTowns");
+        Tap("ToTowns");
         Assert.True(Host.Find("Towns").activeSelf);
         Assert.False(Host.Find("Challenges").activeSelf);
 
-        Press("Map1");
+        Tap("Map1");
         Assert.Equal("Damascus Market", title.text);
         Assert.Equal(Host.Find("Map1").transform.position, Host.Find("MapIndicator").transform.position);
         Assert.Equal("theme_music0", GameObject.Find("SoundManager").GetComponent<SoundManager>().map_music.audio.clip.name);
 
-        Press("Go");
+        Tap("Go");
         Assert.True(map.popUpConfirm.activeSelf);
-        Press("No");
+        Tap("No");
         Assert.False(map.popUpConfirm.activeSelf);
-        Press("Go");
-        Press("Yes");
+        Tap("Go");
+        Tap("Yes");
         Assert.Contains("<CurrentMapID>1</CurrentMapID>", File.ReadAllText(SaveFile));
         Host.Run(1);
         Assert.Equal("Town01_Market", Application.loadedLevelName);
@@ -91,10 +85,10 @@ public class WorldMapTests : GameTest
     [Fact]
     public void ConfirmedChallengeMapGoesToBattlePreparationWithItsQuest()
     {
-        Press("ToChallenges");
-        Press("Challenge3");
-        Press("Go");
-        Press("Yes");
+        Tap("ToChallenges");
+        Tap("Challenge3");
+        Tap("Go");
+        Tap("Yes");
         var xml = File.ReadAllText(SaveFile);
         Assert.Contains("<ChosenQuest>endless2</ChosenQuest>", xml);
         Assert.Contains("<CurrentBattleMap>scene_03type", xml);
