@@ -122,15 +122,22 @@ public static class Scenes
         return cam;
     }
 
-    /// <summary>A town: its map, the hero's spawn point, three NPCs of the map, the teleporter and the managers with their buttons.</summary>
-    public static GameControlTown Town(int mapID)
+    /// <summary>What every map has: the save, the tables, the dialogue, the camera, the hero's spawn point
+    /// and the story camera.</summary>
+    static void Map(Vector3 spawn)
     {
         XmlStorage();
         DataReader();
         QuestDialogue();
         Camera();
-        Make("PlayerSpawner").transform.position = new Vector3(2, 0, 1);
+        Make("PlayerSpawner").transform.position = spawn;
         Make("Story Camera");
+    }
+
+    /// <summary>A town: its map, the hero's spawn point, three NPCs of the map, the teleporter and the managers with their buttons.</summary>
+    public static GameControlTown Town(int mapID)
+    {
+        Map(new Vector3(2, 0, 1));
         Make("Alert Camera");
         Make("ArrowIndicator");
         Make("LockManagerTown").AddComponent<LockManagerTown>();
@@ -233,12 +240,7 @@ public static class Scenes
     /// <summary>A battle map: managers, HUD, counters, one spawner of enemy and the quest in Resources.</summary>
     public static GameControl Battle(GameObject enemy)
     {
-        XmlStorage();
-        DataReader();
-        QuestDialogue();
-        Camera();
-        Make("PlayerSpawner").transform.position = new Vector3(0, 0, 0);
-        Make("Story Camera");
+        Map(new Vector3(0, 0, 0));
         Fill(Make("PopUpManager").AddComponent<PopUpManager>());
 
         var ui = Make("InterfaceManager");
