@@ -118,10 +118,10 @@ public class ExperienceCounter : MonoBehaviour
             {
                 if (startCount)
                 {
-                    // When capped, no counting happens. The pending start is consumed and the game
-                    // is told counting is done.
-                    gamecontrol.levelCounted = true;
+                    // When capped, no counting happens. The pending start is consumed and the tally
+                    // is saved as at the end of a count.
                     startCount = false;
+                    SaveLevel();
                 }
             }
         }
@@ -134,8 +134,8 @@ public class ExperienceCounter : MonoBehaviour
             var i = default(int);
             i = 0;
             // The last threshold reached sets the level. With 250 exp, 0, 100 and 220 are reached,
-            // so the level is 3.
-            for (; i < NextExp.Length; i++)
+            // so the level is 3. The loop stops at the cap's threshold, so the level stays at most 21.
+            for (; i < MaxLevel; i++)
             {
                 if (CurrentExp >= NextExp[i])
                 {
@@ -176,8 +176,8 @@ public class ExperienceCounter : MonoBehaviour
         {
             if (MaxLevelCapped)
             {
-                // At the cap the display shows the pinned total over itself.
-                exptext.guiText.text = "Total Exp : " + CurrentExp + "/" + CurrentExp + "test";
+                // At the cap the display shows the saved total over itself.
+                exptext.guiText.text = "Total Exp : " + CurrentExp + "/" + CurrentExp;
                 lvltext.guiText.text = "Level : " + MaxLevel;
             }
         }

@@ -30,12 +30,12 @@ public class HudTests : GameTest
     }
 
     /// <summary>The battle map with the enemy of the battle test, the store set by the test.</summary>
-    static (GameControl, StoreData, ObjectiveManager) Battle(Action<StoreData> set, int enemyDamage = 5)
+    static (GameControl, StoreData, ObjectiveManager) Battle(Action<StoreData> set, int enemyDamage = 5, int enemyExp = 20)
     {
         Host.Scene("scene_01type1", () =>
         {
             var enemy = Scenes.Enemy("Soldier", Scenes.GoldLoot());
-            enemy.BaseDamage = enemyDamage;
+            (enemy.BaseDamage, enemy.EXPgive) = (enemyDamage, enemyExp);
             Scenes.Battle(enemy.gameObject);
         });
         Host.Open("scene_01type1");
@@ -158,6 +158,24 @@ public class HudTests : GameTest
         Host.Tap(end);
         Host.Run(1.1f);
         Assert.Equal("Town02_Dungeon", Application.loadedLevelName);
+    }
+
+    [Fact]
+    public void VictoryThatReachesTheCapSavesLevel21WithTheWholeTotalAndTheNextBattleStartsThere()
+    {
+        var (_, store, _) = Battle(s => (s.playerLvl, s.experience) = (20, 15400), enemyExp: 700);
+        var end = Find<InterfaceManager>("InterfaceManager").buttonEndGame;
+        KillEnemy();
+        Until(() => end.activeSelf, 10);
+        var counter = Find<ExperienceCounter>("ExperienceCounter");
+        Assert.Equal((21, 16100), (store.playerLvl, store.experience));
+        Assert.Equal(("Level : 21", "Total Exp : 16100/16100"), (counter.lvltext.guiText.text, counter.exptext.guiText.text));
+        Assert.Contains("<playerLvl>21</playerLvl>", File.ReadAllText(SaveFile));
+
+        Battle(s => { });
+        Host.Frame();
+        counter = Find<ExperienceCounter>("ExperienceCounter");
+        Assert.Equal((21, "Level : 21"), (counter.CurrentLvl, counter.lvltext.guiText.text));
     }
 
     [Fact]
