@@ -26,14 +26,14 @@ public class ChaEnemyDie : ChaDie
 			// percentageDrop holds ascending cumulative thresholds against a 1 to 100 roll.
 			// Example {50,80,100}: 1-50 drops item 0, 51-80 item 1, 81-100 item 2.
 			randomNumber = Random.Range(1, 101);
-			// The loop starts at 1, so a single threshold never selects an item.
-			for(int i = 1; i < percentageDrop.Length; i++)
+			// The first threshold is tested on the loop's first pass, so a single threshold selects item 0.
+			for(int i = 0; i < percentageDrop.Length; i++)
 			{
 				if(randomNumber <= percentageDrop[0])
 				{
 					itemDropped = ItemDropAfterDead[0];
 				}
-				else if(randomNumber > percentageDrop[i-1] && randomNumber <= percentageDrop[i])
+				else if(i > 0 && randomNumber > percentageDrop[i-1] && randomNumber <= percentageDrop[i])
 				{
 					itemDropped = ItemDropAfterDead[i];
 				}

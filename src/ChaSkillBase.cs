@@ -31,8 +31,13 @@ public class ChaSkillBase : MonoBehaviour
 	{
 	}
 	
+	/// <summary>
+	/// The AI's cast: one of the character's skills, picked at random.
+	/// </summary>
 	public virtual void DeployWithAttacking()
 	{
+		var manager = this as ChaSkillManager;
+		if (manager) indexSkill = Random.Range(0, manager.SkillIndex.Length);
 		DeploySkill();
 	}
 }

@@ -43,7 +43,7 @@ public class BossTests : GameTest
     }
 
     [Fact]
-    public void BossSpecialsCastHurtAndStopOnDeathEnemyCastsItsSkillForMana()
+    public void BossSpecialsCastHurtAndStopOnDeathEnemyCastsBothItsSkillsForMana()
     {
         Host.Scene("scene_boss", () => Scenes.Battle(null));
         Host.Open("scene_boss");
@@ -60,11 +60,14 @@ public class BossTests : GameTest
         var caster = Scenes.Enemy("Caster", loot);
         (caster.SP, caster.PrimaryWeaponDistance) = (50, 0);
         var skills = caster.gameObject.AddComponent<SkillManager>();
-        var fireball = Host.Prefab(Make("Fireball"));
-        fireball.AddComponent<SkillBase>();
-        skills.Skills = new[] { new Skill { SkillObject = fireball, Cooldown = new[] { 30f }, ManaCost = new[] { 20 } } };
+        skills.Skills = new[] { "Fireball", "Icebolt" }.Select(name =>
+        {
+            var spell = Host.Prefab(Make(name));
+            spell.AddComponent<SkillBase>();
+            return new Skill { SkillObject = spell, Cooldown = new[] { 30f }, ManaCost = new[] { 10 } };
+        }).ToArray();
         var cast = caster.gameObject.AddComponent<ChaSkillManager>();
-        (cast.skillManage, cast.SkillIndex, cast.SkillLevel) = (skills, new[] { 0 }, new[] { 0 });
+        (cast.skillManage, cast.SkillIndex, cast.SkillLevel) = (skills, new[] { 0, 1 }, new[] { 0, 0 });
 
         var spawn = Find<SpawnEnemy>("Spawner");
         (spawn.Objectman, spawn.bossSpawn, spawn.bossAmount) = (prefabs.Prepend(caster.gameObject).ToArray(), true, 5);
@@ -97,9 +100,9 @@ public class BossTests : GameTest
         Assert.Same(bosses[3].transform, trap.transform.parent);
 
         var enemy = GameObject.Find("Caster(Clone)").GetComponent<CharacterStats>();
-        Until(() => GameObject.Find("Fireball(Clone)"), 8);
+        Until(() => GameObject.Find("Fireball(Clone)") && GameObject.Find("Icebolt(Clone)"), 8);
         Assert.Equal(30, enemy.SP);
-        Assert.Same(enemy.gameObject, GameObject.Find("Fireball(Clone)").GetComponent<SkillBase>().Owner);
+        Assert.Same(enemy.gameObject, GameObject.Find("Icebolt(Clone)").GetComponent<SkillBase>().Owner);
         Host.Run(3);
         Assert.Equal(30, enemy.SP);
 

@@ -53,6 +53,7 @@ public class BattleTests : GameTest
         Assert.Null(GameObject.Find("Skill01").guiTexture.texture);
 
         Until(() => Host.Find("transitionPlate").activeSelf, 3);
+        Assert.Equal("Bag of Gold", objective.title);
         Assert.Equal(objective.title, Host.Find("transitionText").GetComponent<TextMesh>().text);
         Until(() => GameObject.FindWithTag("Enemy"), 4);
         var enemy = GameObject.FindWithTag("Enemy").GetComponent<CharacterStats>();

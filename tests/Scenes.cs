@@ -38,6 +38,15 @@ public static class Scenes
         return button;
     }
 
+    /// <summary>"" in each empty string field of c and each empty slot of its string arrays, as Unity's serializer holds them.</summary>
+    public static T Strings<T>(T c)
+    {
+        foreach (var f in c.GetType().GetFields())
+            if (f.FieldType == typeof(string) && f.GetValue(c) == null) f.SetValue(c, "");
+            else if (f.GetValue(c) is string[] a) for (int i = 0; i < a.Length; i++) a[i] ??= "";
+        return c;
+    }
+
     static string Source(string file)
     {
         var dir = new DirectoryInfo(AppContext.BaseDirectory);
@@ -55,8 +64,8 @@ public static class Scenes
         string src = Source("AllQuestDialogue.cs");
         int Count(string pattern) => Regex.Matches(src, pattern).Select(m => int.Parse(m.Groups[1].Value) + 1).DefaultIfEmpty(0).Max();
         Chat[] Chats(string prefix) => Enumerable.Range(0, Count(prefix + @"\[(\d+)\]"))
-            .Select(i => new Chat { dialogue = new string[Count(prefix + $@"\[{i}\]\.dialogue\[(\d+)\]")] }).ToArray();
-        all.NpcOverall = Enumerable.Range(0, 21).Select(n => new Npc
+            .Select(i => Strings(new Chat { dialogue = new string[Count(prefix + $@"\[{i}\]\.dialogue\[(\d+)\]")] })).ToArray();
+        all.NpcOverall = Enumerable.Range(0, 21).Select(n => Strings(new Npc
         {
             questSummary = new string[Count($@"NpcOverall\[{n}\]\.questSummary\[(\d+)\]")],
             NpcReward = new int[Count($@"NpcOverall\[{n}\]\.NpcReward\[(\d+)\]")],
@@ -64,13 +73,15 @@ public static class Scenes
             NpcObjective = new string[Count($@"NpcOverall\[{n}\]\.NpcObjective\[(\d+)\]")],
             QuestDialogue = Chats($@"NpcOverall\[{n}\]\.QuestDialogue"),
             RewardDialogue = Chats($@"NpcOverall\[{n}\]\.RewardDialogue"),
-        }).ToArray();
+        })).ToArray();
         all.StoryDialogue = Chats("StoryDialogue");
+        Strings(all);
 
         var actors = go.AddComponent<DialogueNpc>();
         actors.npcPivot = Enumerable.Range(0, 30).Select(i => Make("Pivot" + i, go, false)).ToArray();
         actors.npcPrefab = actors.npcPivot.Select(p => { var a = Make("Actor", p); a.AddComponent<Animation>(); return a; }).ToArray();
         actors.npcEmotion = new string[30];
+        Strings(actors);
         actors.npcPosition = Enumerable.Range(0, 5).Select(i => Make("Marker" + i, go)).ToArray();
         return all;
     }
@@ -199,7 +210,7 @@ public static class Scenes
         return hero;
     }
 
-    /// <summary>An enemy that chases and hits the Player, and drops its loot when it dies.</summary>
+    /// <summary>An enemy that chases and hits the Player, and drops its one loot item when it dies.</summary>
     public static CharacterStats Enemy(string name, GameObject loot)
     {
         var enemy = Fighter(name, "Enemy");
@@ -209,8 +220,8 @@ public static class Scenes
         enemy.GOLDgive = 15;
         enemy.gameObject.AddComponent<AiChaController>().DistanceMoveTo = 10;
         var die = enemy.gameObject.AddComponent<ChaEnemyDie>();
-        die.ItemDropAfterDead = new[] { loot, loot };
-        die.percentageDrop = new[] { 100, 100 };
+        die.ItemDropAfterDead = new[] { loot };
+        die.percentageDrop = new[] { 100 };
         Host.Prefab(enemy.gameObject);
         return enemy;
     }
@@ -228,7 +239,7 @@ public static class Scenes
     /// <summary>The quest prefab Resources holds under questName: kill maxScore enemies.</summary>
     public static ObjectiveManager Quest(string questName, int npcID, int questID, int maxScore)
     {
-        var objective = Make(questName).AddComponent<ObjectiveManager>();
+        var objective = Strings(Make(questName).AddComponent<ObjectiveManager>());
         objective.npcID = npcID;
         objective.questID = questID;
         objective.modeAmount = objective.singleVictory = objective.winAmount = true;
