@@ -225,17 +225,18 @@ public class QuestLogManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Right paging is capped at page 2, so only three pages are reachable. Text is looked up
-    /// through npcIDSlot, not by page number directly. The page is always copied to the battle
-    /// button, even when it did not move.
+    /// Right paging stops at the town's last NPC page, 3*(mapID-1)+2, the block SortButton shows.
+    /// Text is looked up through npcIDSlot, not by page number directly. The page is always copied
+    /// to the battle button, even when it did not move.
     /// </summary>
     public virtual void NextQuestRight()
     {
-        if (pageCount >= 2)
+        var lastPage = 3 * (mapID - 1) + 2;
+        if (pageCount >= lastPage)
         {
-            pageCount = 2;
+            pageCount = lastPage;
         }
-        if (pageCount < 2)
+        if (pageCount < lastPage)
         {
             pageCount++;
             questlogText.guiText.text = questText[npcIDSlot[pageCount]];
@@ -245,15 +246,17 @@ public class QuestLogManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Left paging mirrors the right: it stops at 0, and a negative page is first clamped to 0.
+    /// Left paging mirrors the right: it stops at the town's first NPC page, 3*(mapID-1), and a
+    /// page below it is first clamped to it.
     /// </summary>
     public virtual void NextQuestLeft()
     {
-        if (pageCount <= 0)
+        var firstPage = 3 * (mapID - 1);
+        if (pageCount <= firstPage)
         {
-            pageCount = 0;
+            pageCount = firstPage;
         }
-        if (pageCount > 0)
+        if (pageCount > firstPage)
         {
             pageCount--;
             questlogText.guiText.text = questText[npcIDSlot[pageCount]];
@@ -419,146 +422,21 @@ public class QuestLogManager : MonoBehaviour
 
     /// <summary>
     /// The page picks which NPC's quest key ("scene" + npcIDSlot + "_quest" + progress) to look
-    /// for. The three saved slots are then searched in order 0, 1, 2, and only the first match is
-    /// cleared. A clear of saved slot k deactivates npcIDSlot[k], not necessarily the NPC of the
-    /// current page.
+    /// for. The quest was saved at the page's own index (QuestTracker.CurrentQuest), and only that
+    /// slot is cleared.
     /// </summary>
     public virtual void AbandoneQuest()
     {
-        //abandone slot 0
-        if (pageCount == 0)
+        if (storedata.activeQuest[pageCount] == "scene" + npcIDSlot[pageCount] + "_quest" + npcProgressSlot[pageCount])
         {
-            if (storedata.activeQuest[0] == "scene" + npcIDSlot[0] + "_quest" + npcProgressSlot[0])
-            {
-                storedata.activeQuest[0] = string.Empty;
-                questtracker.activeQuest[0] = string.Empty;
-                storedata.npcSlot[0] = 0;
-                storedata.activatedNPC[npcIDSlot[0]] = false;
-                questText[0] = string.Empty;
-                questlogText.guiText.text = string.Empty;
-                rewardValue[0] = 0;
-                Debug.Log("Slot0 quest abandoned");
-            }
-            else
-            {
-                if (storedata.activeQuest[1] == "scene" + npcIDSlot[0] + "_quest" + npcProgressSlot[0])
-                {
-                    storedata.activeQuest[1] = string.Empty;
-                    questtracker.activeQuest[1] = string.Empty;
-                    storedata.npcSlot[1] = 0;
-                    storedata.activatedNPC[npcIDSlot[1]] = false;
-                    questText[1] = string.Empty;
-                    questlogText.guiText.text = string.Empty;
-                    rewardValue[1] = 0;
-                    Debug.Log("Slot1 quest abandoned");
-                }
-                else
-                {
-                    if (storedata.activeQuest[2] == "scene" + npcIDSlot[0] + "_quest" + npcProgressSlot[0])
-                    {
-                        storedata.activeQuest[2] = string.Empty;
-                        questtracker.activeQuest[2] = string.Empty;
-                        storedata.npcSlot[2] = 0;
-                        storedata.activatedNPC[npcIDSlot[2]] = false;
-                        questText[2] = string.Empty;
-                        questlogText.guiText.text = string.Empty;
-                        rewardValue[2] = 0;
-                        Debug.Log("Slot2 quest abandoned");
-                    }
-                }
-            }
-        }
-        else
-        {
-            //abandone slot 1
-            if (pageCount == 1)
-            {
-                if (storedata.activeQuest[0] == "scene" + npcIDSlot[1] + "_quest" + npcProgressSlot[1])
-                {
-                    storedata.activeQuest[0] = string.Empty;
-                    questtracker.activeQuest[0] = string.Empty;
-                    storedata.npcSlot[0] = 0;
-                    storedata.activatedNPC[npcIDSlot[0]] = false;
-                    questText[0] = string.Empty;
-                    questlogText.guiText.text = string.Empty;
-                    rewardValue[0] = 0;
-                    Debug.Log("Slot0 quest abandoned");
-                }
-                else
-                {
-                    if (storedata.activeQuest[1] == "scene" + npcIDSlot[1] + "_quest" + npcProgressSlot[1])
-                    {
-                        storedata.activeQuest[1] = string.Empty;
-                        questtracker.activeQuest[1] = string.Empty;
-                        storedata.npcSlot[1] = 0;
-                        storedata.activatedNPC[npcIDSlot[1]] = false;
-                        questText[1] = string.Empty;
-                        questlogText.guiText.text = string.Empty;
-                        rewardValue[1] = 0;
-                        Debug.Log("Slot1 quest abandoned");
-                    }
-                    else
-                    {
-                        if (storedata.activeQuest[2] == "scene" + npcIDSlot[1] + "_quest" + npcProgressSlot[1])
-                        {
-                            storedata.activeQuest[2] = string.Empty;
-                            questtracker.activeQuest[2] = string.Empty;
-                            storedata.npcSlot[2] = 0;
-                            storedata.activatedNPC[npcIDSlot[2]] = false;
-                            questText[2] = string.Empty;
-                            questlogText.guiText.text = string.Empty;
-                            rewardValue[2] = 0;
-                            Debug.Log("Slot2 quest abandoned");
-                        }
-                    }
-                }
-            }
-            else
-            {
-                //abandone slot 2
-                if (pageCount == 2)
-                {
-                    if (storedata.activeQuest[0] == "scene" + npcIDSlot[2] + "_quest" + npcProgressSlot[2])
-                    {
-                        storedata.activeQuest[0] = string.Empty;
-                        questtracker.activeQuest[0] = string.Empty;
-                        storedata.npcSlot[0] = 0;
-                        storedata.activatedNPC[npcIDSlot[0]] = false;
-                        questText[0] = string.Empty;
-                        questlogText.guiText.text = string.Empty;
-                        rewardValue[0] = 0;
-                        Debug.Log("Slot0 quest abandoned");
-                    }
-                    else
-                    {
-                        if (storedata.activeQuest[1] == "scene" + npcIDSlot[2] + "_quest" + npcProgressSlot[2])
-                        {
-                            storedata.activeQuest[1] = string.Empty;
-                            questtracker.activeQuest[1] = string.Empty;
-                            storedata.npcSlot[1] = 0;
-                            storedata.activatedNPC[npcIDSlot[1]] = false;
-                            questText[1] = string.Empty;
-                            questlogText.guiText.text = string.Empty;
-                            rewardValue[1] = 0;
-                            Debug.Log("Slot1 quest abandoned");
-                        }
-                        else
-                        {
-                            if (storedata.activeQuest[2] == "scene" + npcIDSlot[2] + "_quest" + npcProgressSlot[2])
-                            {
-                                storedata.activeQuest[2] = string.Empty;
-                                questtracker.activeQuest[2] = string.Empty;
-                                storedata.npcSlot[2] = 0;
-                                storedata.activatedNPC[npcIDSlot[2]] = false;
-                                questText[2] = string.Empty;
-                                questlogText.guiText.text = string.Empty;
-                                rewardValue[2] = 0;
-                                Debug.Log("Slot2 quest abandoned");
-                            }
-                        }
-                    }
-                }
-            }
+            storedata.activeQuest[pageCount] = string.Empty;
+            questtracker.activeQuest[pageCount] = string.Empty;
+            storedata.npcSlot[pageCount] = 0;
+            storedata.activatedNPC[npcIDSlot[pageCount]] = false;
+            questText[pageCount] = string.Empty;
+            questlogText.guiText.text = string.Empty;
+            rewardValue[pageCount] = 0;
+            Debug.Log("Slot" + pageCount + " quest abandoned");
         }
         // Reward and progress text are blanked even when no slot matched.
         rewardText.guiText.text = string.Empty;

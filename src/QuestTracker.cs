@@ -29,8 +29,7 @@ public class QuestTracker : MonoBehaviour
     }
 
     /// <summary>
-    /// Saved slots are indexed by npcid here, while the abandon paths only search slots 0 to 2.
-    /// Quests from NPCs with higher ids are never found there.
+    /// Saved slots are indexed by npcid, where the abandon paths look for them.
     /// </summary>
     public virtual void CurrentQuest(int questid, int npcid)
     {
@@ -54,40 +53,18 @@ public class QuestTracker : MonoBehaviour
     }
 
     /// <summary>
-    /// Clears the first of saved slots 0 to 2 whose key matches. Save runs whether or not anything
-    /// was cleared.
+    /// Clears the NPC's saved slot, at its id as CurrentQuest saved it, when its key matches. Save
+    /// runs whether or not anything was cleared.
     /// </summary>
     public virtual void AbandoneQuest(int questid, int npcid)
     {
-        if (storedata.activeQuest[0] == "scene" + npcid + "_quest" + questid)
+        if (storedata.activeQuest[npcid] == "scene" + npcid + "_quest" + questid)
         {
-            storedata.activeQuest[0] = string.Empty;
-            storedata.npcSlot[0] = 0;
-            activeQuest[0] = string.Empty;
+            storedata.activeQuest[npcid] = string.Empty;
+            storedata.npcSlot[npcid] = 0;
+            activeQuest[npcid] = string.Empty;
             storedata.activatedNPC[npcid] = false;
-            Debug.Log("AbandoneQuest " + questid + " by " + npcid + " slot1 cleared");
-        }
-        else
-        {
-            if (storedata.activeQuest[1] == "scene" + npcid + "_quest" + questid)
-            {
-                storedata.activeQuest[1] = string.Empty;
-                storedata.npcSlot[1] = 0;
-                activeQuest[1] = string.Empty;
-                storedata.activatedNPC[npcid] = false;
-                Debug.Log("AbandoneQuest " + questid + " by " + npcid + " slot2 cleared");
-            }
-            else
-            {
-                if (storedata.activeQuest[2] == "scene" + npcid + "_quest" + questid)
-                {
-                    storedata.activeQuest[2] = string.Empty;
-                    storedata.npcSlot[2] = 0;
-                    activeQuest[2] = string.Empty;
-                    storedata.activatedNPC[npcid] = false;
-                    Debug.Log("AbandoneQuest " + questid + " by " + npcid + " slot3 cleared");
-                }
-            }
+            Debug.Log("AbandoneQuest " + questid + " by " + npcid + " slot" + npcid + " cleared");
         }
         storedata.Save();
     }

@@ -86,6 +86,35 @@ public class QuestTests : GameTest
     }
 
     [Fact]
+    public void InAnotherTownTheLogPagesOnlyItsNpcsAbandonsAndBattlesTheQuestShown()
+    {
+        Town(4, s => { });
+        EndStory();
+        Accept(10);
+        Accept(11);
+        Host.Tap(GameObject.Find("Teleporter"));
+        Tap("NpcButton10");
+        string Page() => Host.Find("questlogText").guiText.text;
+        Tap("buttonNextRight");
+        Tap("buttonNextRight");
+        Assert.Equal((11, Lines.NpcOverall[11].NpcLog[0]), (Log.pageCount, Page()));
+        Tap("buttonAbandone");
+        Assert.Equal(("", false), (Store.activeQuest[11], Store.activatedNPC[11]));
+        Assert.Contains("<activeQuest12 />", File.ReadAllText(SaveFile));
+        Tap("buttonNextLeft");
+        Tap("buttonNextLeft");
+        Tap("buttonNextLeft");
+        Assert.Equal(9, Log.pageCount);
+        Tap("buttonNextRight");
+        Assert.Equal(Lines.NpcOverall[10].NpcLog[0], Page());
+        Tap("buttonBattle");
+        Host.Frame();
+        var xml = File.ReadAllText(SaveFile);
+        Assert.Contains("<ChosenQuest>scene10_quest0</ChosenQuest>", xml);
+        Assert.Contains("<CurrentMapID>4</CurrentMapID>", xml);
+    }
+
+    [Fact]
     public void RewardAddsGoldTenthQuestUnlocksNextMapNextAcceptUnlocksTarik()
     {
         Town(1, Complete(1, 0) + (s => s.unlockPoint[0] = 9));
