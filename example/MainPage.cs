@@ -121,8 +121,8 @@ public static class MainPage
 
     public static Texture[] Looks(string name) => new[] { new Texture { name = name + "_normal" }, new Texture { name = name + "_pressed" } };
 
-    /// <summary>The login panel: email, Facebook, Google, skip and load-saved buttons (the sign-ins and
-    /// skip show the start button, hidden until then), the login, register and load pages with their text fields and buttons, and "UploadFile".</summary>
+    /// <summary>The login panel: email, Facebook, Google, skip and load-saved buttons (the sign-ins,
+    /// skip and the email and load pages' logins show the start button, hidden until then), the login, register and load pages with their text fields and buttons, and "UploadFile".</summary>
     static void Login(GameObject start)
     {
         var panel = Make("LoginPanel");
@@ -134,6 +134,7 @@ public static class MainPage
             var page = Make(name, null, false).AddComponent<LoginScript>();
             page.panel = panel;
             page.floatText = floatText;
+            page.startButton = start;
             float y = 0.8f;
             foreach (var flag in flags)
             {

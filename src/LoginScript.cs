@@ -5,7 +5,7 @@ using Facebook.MiniJSON;
 /// <summary>
 /// A page of the login panel (LoginPage, RegisterPage, LoadPage). Its text fields write username, password
 /// and repassword; its buttons cancel, submit (login, or login and load the cloud save), register, and
-/// show or hide the register page.
+/// show or hide the register page. A successful login shows the start button.
 /// </summary>
 [System.Serializable]
 public class LoginScript : MonoBehaviour
@@ -16,6 +16,7 @@ public class LoginScript : MonoBehaviour
 	public GameObject panel;
 	public GameObject registerPage;
 	public GameObject floatText;
+	public GameObject startButton;
 	public bool loadSaved;
 	private StoreData storeData;
 	private updownloadFile upDownloadFile;
@@ -57,6 +58,7 @@ public class LoginScript : MonoBehaviour
 			if (loadSaved)
 				yield return StartCoroutine (upDownloadFile.DownloadCheck ());
 			yield return StartCoroutine (ShowText ("Login Success."));
+			startButton.SetActive (true);
 			gameObject.SetActive (false);
 		} else {
 			yield return StartCoroutine (ShowText ("Login Fail."));

@@ -1,7 +1,7 @@
 // Stand-in for the Unity engine's web requests (UnityEngine.WWW, WWWForm) and for the game's server, the
 // PHP backend that LoginClick, LoginScript and updownloadFile post to. Every request is handed, in process,
 // to the server stand-in and never to the network. The server keeps its users, update dates and uploaded
-// save files in a folder under persistentDataPath and answers the JSON the game reads.
+// save files in a folder of its own (Host.ServerFolder), not the device's, and answers the JSON the game reads.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -38,7 +38,7 @@ namespace UnityEngine
     /// <summary>The game's server: verifyUser, init, registerUser, uploadFile, updateData, downloadFile.</summary>
     internal static class GameServer
     {
-        static string Folder => Directory.CreateDirectory(Path.Combine(Application.persistentDataPath, "server")).FullName;
+        static string Folder => Directory.CreateDirectory(Host.ServerFolder).FullName;
         static string Json(params (string key, object value)[] pairs) => JsonSerializer.Serialize(pairs.ToDictionary(p => p.key, p => p.value));
 
         internal static string Answer(string script, WWWForm form)

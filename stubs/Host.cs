@@ -16,6 +16,8 @@ namespace UnityEngine
         public static readonly List<string> Log = new List<string>();
         public static readonly List<Exception> Errors = new List<Exception>();
         public static bool QuitCalled;
+        /// <summary>Where the game's server stand-in keeps its store: another machine's, so not under persistentDataPath.</summary>
+        public static string ServerFolder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "game-server");
         /// <summary>The keyboard the game opened last.</summary>
         public static TouchScreenKeyboard Keyboard;
         static readonly List<(GameObject go, string message)> taps = new List<(GameObject, string)>();

@@ -25,10 +25,10 @@ public class LoginTests : GameTest
         Tap("submitRegister", 3);
     }
 
-    /// <summary>The main page again without the local save, as on a new device.</summary>
+    /// <summary>The main page again on a new save folder, as on a new device.</summary>
     void NewDevice()
     {
-        File.Delete(SaveFile);
+        NewSaveFolder();
         Host.Open(MainPage.Scene);
         Host.Frame();
     }
@@ -45,16 +45,18 @@ public class LoginTests : GameTest
 
         NewDevice();
         Tap("EmailLogin");
-        Type("userbox", "bob@example.com");
-        Type("passwordbox", "secret");
+        Type("userbox", "ann@example.com");
+        Type("passwordbox", "secrat");
         Tap("submitLogin", 1);
         Assert.Equal("Login Fail.", Said);
-        Type("userbox", "ann@example.com");
+        Type("passwordbox", "secret");
         Tap("submitLogin", 3);
         Assert.Equal("Login Success.", Said);
         Assert.False(Shown("LoginPage"));
         Assert.Equal(1, Store.userID);
         Assert.Equal("ann@example.com", Store.useremail);
+        Tap("StartButton", 2);
+        Assert.Equal("WorldMap", Application.loadedLevelName);
     }
 
     [Fact]
@@ -97,7 +99,7 @@ public class LoginTests : GameTest
     [Fact]
     public void TheSaveUploadedAtRegistrationLoadsIntoTheLocalSaveOnANewDevice()
     {
-        Store.gold = 777;
+        (Store.gold, Store.playerLvl) = (777, 6);
         Register("ann@example.com", "secret", "secret");
         NewDevice();
         Assert.Equal(100, Store.gold);
@@ -105,8 +107,10 @@ public class LoginTests : GameTest
         Type("userbox", "ann@example.com");
         Type("passwordbox", "secret");
         Tap("submitLoad", 3);
-        Assert.Equal(777, Store.gold);
-        Assert.Contains("<gold>777</gold>", File.ReadAllText(SaveFile));
+        Assert.Equal("Login Success.", Said);
+        Assert.Equal((777, 6), (Store.gold, Store.playerLvl));
+        Assert.Contains("<playerLvl>6</playerLvl>", File.ReadAllText(SaveFile));
         Assert.False(Shown("LoadPage"));
+        Assert.True(Shown("StartButton"));
     }
 }

@@ -1,4 +1,4 @@
-// The tests' one helper: a fresh engine and save folder for each test (the host's part).
+// The tests' one helper: a fresh engine, save folder and server store for each test (the host's part).
 using System;
 using System.IO;
 using UnityEngine;
@@ -8,17 +8,21 @@ using Xunit;
 
 public abstract class GameTest : IDisposable
 {
-    protected readonly string SaveFolder = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
+    readonly string folder = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
 
     protected GameTest()
     {
         Host.Reset();
         Host.Echo = false;
         UnityEngine.Random.seed = 7;
-        Application.persistentDataPath = SaveFolder;
+        Host.ServerFolder = Path.Combine(folder, "server");
+        NewSaveFolder();
     }
 
-    protected string SaveFile => Path.Combine(SaveFolder, "SaveData.xml");
+    /// <summary>A new, empty save folder, as on a new device.</summary>
+    protected void NewSaveFolder() => Application.persistentDataPath = Path.Combine(folder, Guid.NewGuid().ToString("N"));
+
+    protected string SaveFile => Path.Combine(Application.persistentDataPath, "SaveData.xml");
 
     /// <summary>Builds objects into the current scene, Awake held back until all are made.</summary>
     protected static T Build<T>(Func<T> build)
@@ -57,7 +61,7 @@ public abstract class GameTest : IDisposable
 
     public void Dispose()
     {
-        if (Directory.Exists(SaveFolder)) Directory.Delete(SaveFolder, true);
+        if (Directory.Exists(folder)) Directory.Delete(folder, true);
         Assert.Empty(Host.Errors);
     }
 }
