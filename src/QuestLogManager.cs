@@ -94,10 +94,10 @@ public class QuestLogManager : MonoBehaviour
         // the loop starts throws IndexOutOfRangeException.
         pageCount = -1;
         yield return new WaitForSeconds(2);
-        // Walks pageCount through 0..9, refreshing one slot every quarter second. The per-slot
-        // arrays and the saved NPC arrays need at least 10 entries. The loop ends with pageCount
-        // left at 9.
-        for (var i = 0; i < 10; i++)
+        // Walks pageCount through the town's own pages, 3*(mapID-1) to 3*(mapID-1)+2 (the block
+        // SortButton shows), refreshing one slot every quarter second. The loop ends with
+        // pageCount left at the town's last page.
+        for (var i = 3 * (mapID - 1); i < 3 * mapID; i++)
         {
             yield return new WaitForSeconds(0.25f);
             pageCount = i;

@@ -115,6 +115,21 @@ public class QuestTests : GameTest
     }
 
     [Fact]
+    public void ThePortLoadedAgainShowsTheHeldQuestsRewardAndItsOtherPages()
+    {
+        Town(4, s => { });
+        EndStory();
+        Accept(11);
+        Host.Open("Town");
+        Host.Run(5);
+        Host.Tap(GameObject.Find("Teleporter"));
+        Tap("NpcButton11");
+        Assert.Equal("Reward : " + Lines.NpcOverall[11].NpcReward[0] + " gold", Log.rewardText.guiText.text);
+        Tap("buttonNextLeft");
+        Assert.Equal(Lines.TextGoGetQuest + Lines.npcName[10] + ".", Host.Find("questlogText").guiText.text);
+    }
+
+    [Fact]
     public void RewardAddsGoldTenthQuestUnlocksNextMapNextAcceptUnlocksTarik()
     {
         Town(1, Complete(1, 0) + (s => s.unlockPoint[0] = 9));
