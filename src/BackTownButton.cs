@@ -78,15 +78,13 @@ public class BackTownButton : MonoBehaviour
 		Time.timeScale = 1;
 		if(!(spamlock))
 		{
-			// The lock covers only the 0.1 second pressed image; it is released before the sound
-			// and fade waits.
+			// The lock covers the pressed image, the sound and fade waits and the scene load.
 			spamlock = true;
 			// activatebutton needs at least two entries: index 1 is the pressed image, index 0 the
 			// normal one.
 			gameObject.guiTexture.texture = activatebutton[1];
 			yield return new WaitForSeconds(0.1f);
 			gameObject.guiTexture.texture = activatebutton[0];
-			spamlock = false;
 			if(enableSound)
 			{
 				SoundManager soundmanager;
@@ -103,6 +101,13 @@ public class BackTownButton : MonoBehaviour
 				yield return new WaitForSeconds(1);
 			}
 			Application.LoadLevel(sceneName);
+			spamlock = false;
 		}
+	}
+	
+	public virtual void OnDisable()
+	{
+		// A button hidden during its waits stops its transition; it can be pressed again when shown.
+		spamlock = false;
 	}
 }

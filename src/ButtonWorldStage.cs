@@ -64,6 +64,7 @@ public class ButtonWorldStage : MonoBehaviour
 /// </summary>
 public IEnumerator StageClick ()
 {
+ 	isClick = true;
  	AudioSource.PlayClipAtPoint(pushsound, transform.position);
  	guiTexture.texture = activatebutton[0];
   	yield return new WaitForSeconds(0.1f);
@@ -119,8 +120,13 @@ if(StagePopOut_button)
   			}
   			
  }
- 
+ isClick = false;
 }
+
+ void OnDisable()
+ {
+  isClick = false;
+ }
  
 public void DisableGameStage()
 {

@@ -75,7 +75,7 @@ public class FadingGeneric : MonoBehaviour
                             this.fadeOn = false;
                             this.fadeOff = false;
 
-                            this.gameObject.guiTexture.enabled = false;
+                            this.gameObject.guiTexture.enabled = true;
                             this.enableFade = false;
                         }
                     }
@@ -92,7 +92,7 @@ public class FadingGeneric : MonoBehaviour
                             this.fadeOn = false;
                             this.fadeOff = false;
 
-                            this.gameObject.guiText.enabled = false;
+                            this.gameObject.guiText.enabled = true;
                             this.enableFade = false;
                         }
                     }

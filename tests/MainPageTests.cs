@@ -67,6 +67,23 @@ public class MainPageTests : GameTest
     }
 }
 
+public class FadeTests : GameTest
+{
+    [Fact]
+    public void FadingInLeavesTheGraphicAndTheTextShown()
+    {
+        var (graphic, text) = Build(() => (MainPage.Button("Fade", .5f, .5f).AddComponent<FadingGeneric>(),
+                                           MainPage.Label("FadeText").gameObject.AddComponent<FadingGeneric>()));
+        (graphic.fadeGraphic, text.fadeText) = (true, true);
+        Host.Run(6);
+        foreach (var shown in new GUIElement[] { graphic.guiTexture, text.guiText })
+        {
+            Assert.InRange(shown.color.a, 1, 1.02f);
+            Assert.True(shown.enabled);
+        }
+    }
+}
+
 public class SoundTests : GameTest
 {
     [Fact]
