@@ -126,6 +126,8 @@ public class LoginClick : MonoBehaviour
 	{
 		string tomatoLogin;
 		if (result.Error != null) {
+			floatText.SetActive (false);
+			warningPopUp.SetActive (true);
 			tomatoLogin = "Error Response:\n" + result.Error;
 		} else if (!FB.IsLoggedIn) {
 			floatText.SetActive (false);
@@ -199,7 +201,7 @@ public class LoginClick : MonoBehaviour
 		storeData = GameObject.Find ("XmlStorage").GetComponent ("StoreData") as StoreData;
 		upDownloadFile = GameObject.Find ("UploadFile").GetComponent ("updownloadFile") as updownloadFile;
 		IDictionary fbDict = Json.Deserialize (fbLogin.text) as IDictionary;
-		string fbStatus = fbDict ["Status"].ToString ();
+		string fbStatus = fbDict == null ? fbLogin.error : fbDict ["Status"].ToString ();
 		Debug.Log ("FB Respond: " + fbStatus);
 		floatText.SetActive (false);
         
@@ -211,7 +213,7 @@ public class LoginClick : MonoBehaviour
 				yield return fbCheck;
 				Debug.Log ("Init : " + fbCheck.text);
 				IDictionary dictCheck = Json.Deserialize (fbCheck.text) as IDictionary;
-				string status = dictCheck ["Status"].ToString ();
+				string status = dictCheck == null ? fbCheck.error : dictCheck ["Status"].ToString ();
 				if (status == "Success") {
 					StartCoroutine(RegisterFB(System.Int32.Parse (dictCheck ["userID"].ToString ()), fbID));
 				} else {
@@ -251,7 +253,7 @@ public class LoginClick : MonoBehaviour
 		floatText.SetActive (false);
 		IDictionary fbDict = Json.Deserialize (Registerfb.text) as IDictionary;
 
-        string fbRegisStat = fbDict ["Status"].ToString ();
+        string fbRegisStat = fbDict == null ? Registerfb.error : fbDict ["Status"].ToString ();
 		if (fbRegisStat == "Success") {
 			floatText.SetActive (true);
 			floatText.guiText.text = "Register Success.";
@@ -309,7 +311,7 @@ public class LoginClick : MonoBehaviour
 		storeData = (GameObject.Find("XmlStorage").GetComponent("StoreData") as StoreData);
 		upDownloadFile = (GameObject.Find("UploadFile").GetComponent("updownloadFile") as updownloadFile);
 		IDictionary googleDict = Json.Deserialize(googleLogin.text) as IDictionary;
-		string googleStatus = googleDict ["Status"].ToString();
+		string googleStatus = googleDict == null ? googleLogin.error : googleDict ["Status"].ToString();
 		//status log
 		Debug.Log("Google Respond: "+googleStatus);
 		floatText.SetActive(false);
@@ -321,8 +323,8 @@ public class LoginClick : MonoBehaviour
 				yield return googleRegister;
 				Debug.Log ("Init : " + googleRegister.text);
 				IDictionary googleDict01 = Json.Deserialize(googleRegister.text) as IDictionary;
-				string googleStat = googleDict01["Status"].ToString();
-				var tomatoUser = googleDict01["userID"];
+				string googleStat = googleDict01 == null ? googleRegister.error : googleDict01["Status"].ToString();
+				var tomatoUser = googleDict01 == null ? null : googleDict01["userID"];
                 if (googleStat == "Success")
                 {
                     StartCoroutine(RegisterGoogle(System.Int32.Parse(tomatoUser.ToString())));
@@ -364,13 +366,14 @@ public class LoginClick : MonoBehaviour
 		floatText.SetActive (false);
 		IDictionary gooDict = Json.Deserialize (Registergoo.text) as IDictionary;
 
-        string gooRegisStat = gooDict ["Status"].ToString();
+        string gooRegisStat = gooDict == null ? Registergoo.error : gooDict ["Status"].ToString();
 		if (gooRegisStat == "Success") {
 			//Update userID into xml file
 			storeData.userID = userID;
 			storeData.Save ();
 			floatText.SetActive(true);
 			floatText.guiText.text = "Register Success.";
+			yield return new WaitForSeconds (2);
 			floatText.SetActive(false);
 			//Save XML file into FTP Server
 			yield return StartCoroutine(upDownloadFile.UploadCheck());

@@ -53,7 +53,7 @@ public class LoginScript : MonoBehaviour
 		yield return login;
 		Debug.Log ("DB ID : " + login.text);
 		IDictionary dict = Json.Deserialize (login.text) as IDictionary;
-		if (dict ["Status"].ToString () == "Success") {
+		if (dict != null && dict ["Status"].ToString () == "Success") {
 			KeepUser (System.Int32.Parse (dict ["ID"].ToString ()));
 			if (loadSaved)
 				yield return StartCoroutine (upDownloadFile.DownloadCheck ());
@@ -78,7 +78,7 @@ public class LoginScript : MonoBehaviour
 			yield return init;
 			Debug.Log ("Init : " + init.text);
 			IDictionary dictCheck = Json.Deserialize (init.text) as IDictionary;
-			if (dictCheck ["Status"].ToString () != "Success") {
+			if (dictCheck == null || dictCheck ["Status"].ToString () != "Success") {
 				Debug.Log ("Register init fail : " + init.text);
 				yield break;
 			}
@@ -93,7 +93,7 @@ public class LoginScript : MonoBehaviour
 		yield return register;
 		Debug.Log ("Register : " + register.text);
 		IDictionary dict = Json.Deserialize (register.text) as IDictionary;
-		if (dict ["Status"].ToString () == "Success") {
+		if (dict != null && dict ["Status"].ToString () == "Success") {
 			yield return StartCoroutine (ShowText ("Register Success."));
 			KeepUser (userID);
 			//Save XML file into FTP Server

@@ -136,7 +136,8 @@ public class StoreData : MonoBehaviour {
 		
 		myData.iUser.userID = userID;
 		myData.iUser.useremail = useremail;
-		myData.iUser.userpassword = userpassword;
+		// The password is only sent at login, never kept in the save (which is also uploaded).
+		myData.iUser.userpassword = null;
 		
 		myData.iUser.experience = experience;
 		myData.iUser.hitpoint = hitpoint;
@@ -152,6 +153,13 @@ public class StoreData : MonoBehaviour {
 		myData.iUser.default_mpRegen = default_mpRegen;
 		myData.iUser.default_baseDmg = default_baseDmg;
 		myData.iUser.default_baseCrit = default_baseCrit;
+		
+		myData.iUser.level01 = level[0];
+		myData.iUser.level02 = level[1];
+		myData.iUser.level03 = level[2];
+		myData.iUser.level04 = level[3];
+		myData.iUser.level05 = level[4];
+		myData.iUser.level06 = level[5];
 		
 		myData.iUser.skillSlot01 = skillSlot[0];
 		myData.iUser.skillSlot02 = skillSlot[1];
@@ -642,6 +650,13 @@ public class StoreData : MonoBehaviour {
 			default_mpRegen = myData.iUser.default_mpRegen;
 			default_baseDmg = myData.iUser.default_baseDmg;
 			default_baseCrit = myData.iUser.default_baseCrit;
+			
+			level[0] = myData.iUser.level01;
+			level[1] = myData.iUser.level02;
+			level[2] = myData.iUser.level03;
+			level[3] = myData.iUser.level04;
+			level[4] = myData.iUser.level05;
+			level[5] = myData.iUser.level06;
 			
 			skillSlot[0] = myData.iUser.skillSlot01;
 			skillSlot[1] = myData.iUser.skillSlot02;

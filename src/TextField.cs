@@ -48,10 +48,10 @@ public void Update ()
 		}
 	}
 	// Keyboard completion is polled each frame; activefield stops the same finished text being
-	// submitted again.
+	// submitted again, and a cancelled keyboard submits nothing.
 	if(keyboard!=null)
 	{
-		if(keyboard.done==true&&activefield)
+		if(keyboard.done==true&&activefield&&!keyboard.wasCanceled)
 		SubmitText();
 	}
 }

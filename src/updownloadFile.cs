@@ -63,7 +63,8 @@ public class updownloadFile : MonoBehaviour
 		Debug.Log("Upload = " + currentWeb.text);
 		if (!string.IsNullOrEmpty(currentWeb.error))
 			Debug.Log("Error: " + currentWeb.error);
-		yield return StartCoroutine(DatabaseUpdate());
+		else
+			yield return StartCoroutine(DatabaseUpdate());
 	}
 	
 	public IEnumerator DownloadCheck()
@@ -76,6 +77,11 @@ public class updownloadFile : MonoBehaviour
 		
 		Debug.Log("Download Link = " + web.text);
 		IDictionary dict1 = Json.Deserialize(web.text) as IDictionary;
+		if (!string.IsNullOrEmpty(web.error) || dict1 == null)
+		{
+			Debug.Log("Error: " + web.error);
+			yield break;
+		}
 		string dictstatus1 = dict1["Status"].ToString();
 		string dictlink1 = (string)dict1["Link"].ToString();
 		string dictname1 = (string)dict1["FileName"].ToString();

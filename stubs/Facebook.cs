@@ -1,6 +1,7 @@
 // Stand-in for the Facebook SDK for Unity (Facebook, Facebook.MiniJSON): FB.Init, FB.Login, FB.API and the
 // signed-in state. Login signs in a stand-in user at once; API answers that user's requested fields as JSON.
-// Json.Deserialize hands the parsing to System.Text.Json and gives IDictionary, IList, string, long, double, bool.
+// Json.Deserialize hands the parsing to System.Text.Json and gives IDictionary, IList, string, long, double, bool
+// (null for text that is not JSON).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -55,7 +56,12 @@ namespace Facebook.MiniJSON
 {
     public static class Json
     {
-        public static object Deserialize(string json) => json == null ? null : Value(JsonDocument.Parse(json).RootElement);
+        /// <summary>null for null or for text that is not JSON, as MiniJSON's parser gives.</summary>
+        public static object Deserialize(string json)
+        {
+            try { return json == null ? null : Value(JsonDocument.Parse(json).RootElement); }
+            catch (JsonException) { return null; }
+        }
 
         static object Value(JsonElement e) => e.ValueKind switch
         {

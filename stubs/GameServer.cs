@@ -27,7 +27,7 @@ namespace UnityEngine
         public WWW(string url) : this(url, null) { }
         public WWW(string url, WWWForm form)
         {
-            answer = GameServer.Answer(Path.GetFileName(new Uri(url).AbsolutePath), form ?? new WWWForm());
+            answer = Host.ServerDown ? null : GameServer.Answer(Path.GetFileName(new Uri(url).AbsolutePath), form ?? new WWWForm());
             if (answer == null) error = "404 Not Found";
         }
         public bool isDone => Engine.frame > sent;

@@ -18,6 +18,8 @@ namespace UnityEngine
         public static bool QuitCalled;
         /// <summary>Where the game's server stand-in keeps its store: another machine's, so not under persistentDataPath.</summary>
         public static string ServerFolder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "game-server");
+        /// <summary>The game's server cannot be reached: each request ends with an error and no text.</summary>
+        public static bool ServerDown;
         /// <summary>The keyboard the game opened last.</summary>
         public static TouchScreenKeyboard Keyboard;
         static readonly List<(GameObject go, string message)> taps = new List<(GameObject, string)>();
@@ -28,7 +30,7 @@ namespace UnityEngine
             Engine.Reset();
             Time.time = 0; Time.deltaTime = 0; Time.timeScale = 1;
             Input.EndFrame(); GUI.EndFrame(); GUI.shown.Clear(); taps.Clear();
-            Log.Clear(); Errors.Clear(); QuitCalled = false; Keyboard = null;
+            Log.Clear(); Errors.Clear(); QuitCalled = false; Keyboard = null; ServerDown = false;
             Application.loadedLevelName = "";
         }
 

@@ -126,6 +126,7 @@ namespace UnityEngine
     {
         public string text = "";
         public bool done;
+        public bool wasCanceled;
         public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType type) => Host.Keyboard = new TouchScreenKeyboard { text = text };
     }
 

@@ -42,6 +42,7 @@ public class LoginTests : GameTest
         Tap("submitRegister", 3);
         Assert.Equal("intro_scene", Application.loadedLevelName);
         Assert.Contains("<userID>1</userID>", File.ReadAllText(SaveFile));
+        Assert.DoesNotContain("secret", File.ReadAllText(SaveFile));
 
         NewDevice();
         Tap("EmailLogin");
@@ -94,6 +95,38 @@ public class LoginTests : GameTest
         Assert.Equal(1, Store.userID);
         Assert.False(Shown("LoginPanel"));
         Assert.Equal(MainPage.Scene, Application.loadedLevelName);
+    }
+
+    [Fact]
+    public void SignInWhileTheServerIsDownFailsAndCanBeTriedAgain()
+    {
+        Host.ServerDown = true;
+        Tap("GoogleLogin", 3);
+        Tap("FacebookLogin", 3);
+        Assert.False(Shown("FloatText"));
+        Assert.True(Shown("LoginPanel"));
+        Tap("EmailLogin");
+        Type("userbox", "ann@example.com");
+        Type("passwordbox", "secret");
+        Tap("submitLogin", 3);
+        Assert.Equal("Login Fail.", Said);
+
+        Host.ServerDown = false;
+        Tap("cancelLogin");
+        Tap("FacebookLogin", 3);
+        Assert.Equal("intro_scene", Application.loadedLevelName);
+    }
+
+    [Fact]
+    public void ADownloadThatFailsLeavesTheLocalSave()
+    {
+        var save = File.ReadAllText(SaveFile);
+        Host.ServerDown = true;
+        var file = Find<updownloadFile>("UploadFile");
+        file.StartCoroutine(file.DownloadCheck());
+        Host.Run(1);
+        Assert.Equal(save, File.ReadAllText(SaveFile));
+        Assert.Contains("Error: 404 Not Found", Host.Log);
     }
 
     [Fact]

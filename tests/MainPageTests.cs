@@ -127,7 +127,7 @@ public class SaveTests : GameTest
         store.potionAmount[3] = 4;
         store.activeQuest[20] = "scene20_quest1";
         store.lockMap[2] = false;
-        store.Save();
+        store.OpenAllStage();
 
         Host.Reset();
         Host.Echo = false;
@@ -139,6 +139,7 @@ public class SaveTests : GameTest
         Assert.False(again.lockMap[2]);
         Assert.True(again.lockMap[3]);
         Assert.Equal(-1, again.storyTold);
+        Assert.Equal(new[] { 1, 1, 1, 1, 1, 1 }, again.level);
     }
 
     [Fact]
