@@ -239,7 +239,7 @@ public class AllQuestDialogue : MonoBehaviour {
 				
 				
 				
-				totalQuest[15] = 3;
+				totalQuest[15] = 4;
 				
 				totalQuest[16] = 3;
 			}
@@ -2230,11 +2230,11 @@ public class AllQuestDialogue : MonoBehaviour {
 		
 		else if(storyid == 11)
 		{
-			// Index 2 is not assigned for this scene, so that line keeps whatever the array
-			// already held. Lines jump from 1 to 3.
 			StoryDialogue[11].dialogue[0] = "[Hector]\nThe assassin's plan is to assassinate General Shahan in Damascus. \nWithout Shahan, they have a better chance winning the war.";
 			
 			StoryDialogue[11].dialogue[1] = "[Anisa]\nDon't worry, they are gone now.";
+			
+			StoryDialogue[11].dialogue[2] = "[Saladin]\nWe stopped them in time.";
 			
 			StoryDialogue[11].dialogue[3] = "[Hector]\nThank you, Saladin. This wouldn't be done without your help.";
 			
@@ -2319,7 +2319,7 @@ public class AllQuestDialogue : MonoBehaviour {
 		
 		else if(storyid == 20)
 		{
-			StoryDialogue[20].dialogue[0] = "[Saladin]\nI can't believe it!/nGeneral Shahan is a great warrior.";
+			StoryDialogue[20].dialogue[0] = "[Saladin]\nI can't believe it!\nGeneral Shahan is a great warrior.";
 			
 			StoryDialogue[20].dialogue[1] = "[Tarik]\nWe have to fight him to prove our worth.";
 			
@@ -3018,6 +3018,17 @@ public class AllQuestDialogue : MonoBehaviour {
 			NpcOverall[15].RewardDialogue[2].dialogue[2] = "[Hector]\nYes, because of you, they have to retreat now. \nThanks Saladin! This is your reward.";
 			
 			NpcOverall[15].RewardDialogue[2].dialogue[3] = "Congratulations!";
+		}
+		
+		else if(npcid == 15 && questid == 3)
+		{
+			NpcOverall[15].RewardDialogue[3].dialogue[0] = "[Hector]\nYou defeated Shadow! The assassin clan has lost its leader.";
+			
+			NpcOverall[15].RewardDialogue[3].dialogue[1] = "[Saladin]\nHe was skillful, but we fought together.";
+			
+			NpcOverall[15].RewardDialogue[3].dialogue[2] = "[Hector]\nDamascus owes you, Saladin. This is your reward.";
+			
+			NpcOverall[15].RewardDialogue[3].dialogue[3] = "Congratulations! You got reward from Hector.";
 		}
 		
 		else if(npcid == 16 && questid == 0)

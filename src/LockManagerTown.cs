@@ -38,8 +38,8 @@ public class LockManagerTown : MonoBehaviour {
 		{
 			StartCoroutine(gamecontroltown.UnLockCompanion("Duncan"));
 			storedata.needUnlockPlayer = storedata.needUnlockPlayer - 1;
-			storedata.SaveProgress();
 			storedata.chaLock[2] = false;
+			storedata.SaveProgress();
 		}
 		else if(startid == 0)
 		{

@@ -130,6 +130,26 @@ public class QuestTests : GameTest
     }
 
     [Fact]
+    public void HectorOffersHisFourthQuestAndTakesItBack()
+    {
+        Town(6, s => s.progressNPC[15] = s.completeNPC[15] = 3);
+        EndStory();
+        Host.Touch(GameObject.Find("Npc15"));
+        Assert.Equal(Lines.NpcOverall[15].QuestDialogue[3].dialogue[0], Shown);
+        while (!Host.Find("questButtonYes").activeSelf) Tap("questButtonNext");
+        Tap("questButtonYes");
+        Assert.Equal("scene15_quest3", Store.activeQuest[15]);
+        Store.completeNPC[15] = 4;
+        Host.Run(1);
+        Host.Touch(GameObject.Find("Npc15"));
+        Assert.Equal(Lines.NpcOverall[15].RewardDialogue[3].dialogue[0], Shown);
+        while (!Host.Find("questButtonReward").activeSelf) Tap("questRewardNext");
+        Tap("questButtonReward");
+        Host.Run(2.5f);
+        Assert.Contains("<progressNPC16>4</progressNPC16>", File.ReadAllText(SaveFile));
+    }
+
+    [Fact]
     public void RewardAddsGoldTenthQuestUnlocksNextMapNextAcceptUnlocksTarik()
     {
         Town(1, Complete(1, 0) + (s => s.unlockPoint[0] = 9));
