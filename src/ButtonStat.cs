@@ -60,11 +60,14 @@ public void OnMouseDown()
 
 public IEnumerator TransitionScene()
 {
-	// Minus has no lower bound here, so a stat can drop below its baseline and refund points.
+	// Minus only takes back points spent since the last save, so a stat never drops below its baseline.
 	if(enableMinus)
 	{
+		if(statDetail.stats[statID]>statDetail.oriStat[statID])
+		{
 		statDetail.stats[statID]--;
 		StatDetail.statPoint++;
+		}
 	}
 	else if(enableConfirm)
 	{

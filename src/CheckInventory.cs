@@ -27,8 +27,9 @@ public class CheckInventory : MonoBehaviour
         {
             for (int num = 1; num <= list.Length - 1; num++)
             {
-                // Destroy takes effect at the end of the frame, so the old children still exist
-                // while the new ones are added.
+                // Destroy takes effect at the end of the frame, so the old children are taken out of
+                // the grid first, else Reposition would lay the new ones out behind them.
+                list[num].transform.parent = null;
                 UnityEngine.Object.Destroy(list[num].gameObject);
             }
         }

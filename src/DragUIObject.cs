@@ -216,9 +216,10 @@ public class DragUIObject : MonoBehaviour {
 			if(dragMenu){
 					if(gameObject.guiTexture.HitTest(Input.mousePosition)){
 					
-          // Mouse offset is the press position from OnMouseDown, so the list moves by the distance
-          // from the press point divided by screen height.
+          // Mouse offset is the last position seen (the press point from OnMouseDown at first), so the
+          // list moves by the distance moved since then divided by screen height.
           scrollDistanceY = scrollView.transform.position.y + ((Input.mousePosition.y - offSet.y )/Screen.height);	
+          offSet.y = Input.mousePosition.y;
 
           float VerticalClamp = Mathf.Clamp(scrollDistanceY,verticalMin,verticalMax);
           scrollView.transform.position = new Vector3(scrollView.transform.position.x, 

@@ -55,6 +55,8 @@ public class PrepTests : GameTest
         Host.Tap(Host.Find("minus0"));
         Host.Tap(Host.Find("add2"));
         Assert.Equal((2, 13, 0), (stats[0], stats[2], StatDetail.statPoint));
+        Host.Tap(Host.Find("minus0"));
+        Assert.Equal((2, 0), (stats[0], StatDetail.statPoint));
         Host.Tap(Host.Find("cancel"));
         Host.Run(0.4f);
         Assert.Equal((12, 1), (stats[2], StatDetail.statPoint));
@@ -81,6 +83,19 @@ public class PrepTests : GameTest
         Host.Run(0.4f);
         Assert.True(Host.Find("PopUpNoPot").activeSelf);
         Assert.False(Host.Find("PopUpReset").activeSelf);
+    }
+
+    [Fact]
+    public void MenuDragScrollsTheListAsFarAsTheMouseMoved()
+    {
+        Host.Scene("Prepare", Prepare);
+        Host.Open("Prepare");
+        var list = Make("List");
+        var menu = Button("Menu", 0, 0).AddComponent<DragUIObject>();
+        (menu.dragMenu, menu.dragObject, menu.scrollView, menu.verticalMin, menu.verticalMax) = (true, false, list, -1, 1);
+        Host.Drag(menu.gameObject, new Vector3(0, 18));
+        menu.SendMessage("OnMouseDrag");
+        Assert.Equal(18f / Screen.height, list.transform.position.y, 4);
     }
 
     static DragUIObject Entry(string name, float y, string tag, bool skill)

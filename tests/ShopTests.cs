@@ -160,6 +160,7 @@ public class ShopTests : GameTest
     public void BuyingTakesTheGoldAndAddsTheUnitsAndTooLittleGoldWarns()
     {
         confirm.buyItem = true;
+        state.itemUnit[5] = 1;
         Host.Frame();
         Host.Tap(item3.gameObject);
         Host.Tap(buy);
@@ -170,7 +171,7 @@ public class ShopTests : GameTest
         Host.Run(0.4f);
         Assert.Equal((99700, 2, 0), (state.gold, state.itemUnit[3], state.selectedItemID));
         Assert.False(popup.activeSelf);
-        Assert.Equal(3, grid.transform.GetChild(0).GetComponent<ItemID>().itemID);
+        Assert.Equal(new[] { (3, 0f), (5, 200f) }, grid.transform.Cast<Transform>().Select(e => (e.GetComponent<ItemID>().itemID, e.localPosition.x)));
 
         state.gold = 100;
         Buy(1, item3);
