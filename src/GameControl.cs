@@ -205,6 +205,8 @@ public class GameControl : MonoBehaviour
 	/// </summary>
 	public IEnumerator  InitiateRelevantStuff (){
 		enableFade = true;			//fade in
+		fadeblack = false;
+		fadewhite = true;
 		gameObject.guiTexture.enabled = true;
 		float a = 1;
 		Color color = gameObject.guiTexture.color;
@@ -412,7 +414,7 @@ public class GameControl : MonoBehaviour
 	/// </summary>
 	public virtual void  GameOverCalled (){
 		if(!infinityMap){
-			soundmanager.PlayVictorySfx();
+			soundmanager.PlayGameOverSfx();
 			StartCoroutine(interfacemanager.GameOverNoRevive(goldCollected, expCollected));
 		}
 		else if(infinityMap){

@@ -31,7 +31,7 @@ public class HealthBar : UnityEngine.MonoBehaviour {
     public virtual void DeductLife(int n) {
         if(!chadeath)
             {
-            chahealth -= n;
+            chahealth = UnityEngine.Mathf.Max(chahealth - n, 0);
             // Integer math before storing: 9950 of 10000 gives 99, so the bar moves in
             // whole-percent steps.
             healthPercentage = (chahealth * 100) / defaultHitPoints;
@@ -49,7 +49,7 @@ public class HealthBar : UnityEngine.MonoBehaviour {
         }
     public virtual void ChaDeath() {
         chadeath = true;
-        // Clamps the health to 0 so an overshoot like -50 is not shown.
+        // DeductLife already stops the health at 0, so an overshoot like -50 is never shown.
         chahealth = 0;
         UnityEngine.Debug.Log("Boss is death");
     }

@@ -13,6 +13,7 @@ public class ObjectiveManager : MonoBehaviour {
 	bool doneCollect;
 	bool doneSurvival;
 	bool doneFindPeople;
+	Coroutine victory;
 	
 	GameObject player;
 	
@@ -333,34 +334,39 @@ public class ObjectiveManager : MonoBehaviour {
 	
 	/// <summary>
 	/// Called after each finished goal; only the victory mode flag decides whether that is enough.
+	/// Victory starts once; a later goal or kill leaves it be.
 	/// </summary>
 	public  void  Victory (){
+		if(victory != null)
+			return;
 		
 		if(singleVictory)
 		{
 			if(doneAmount || doneCollect || doneBoss)
-				StartCoroutine(gamecontrol.Victory());
+				victory = StartCoroutine(gamecontrol.Victory());
 				
 		}
 		else if(doubleVictory)
 		{
 			if(doneAmount && doneCollect || doneAmount && doneBoss || doneBoss && doneCollect)
-				StartCoroutine(gamecontrol.Victory());
+				victory = StartCoroutine(gamecontrol.Victory());
 		}
 		else if(tripleVictory)
 		{
 			if(doneAmount && doneCollect && doneBoss)
-				StartCoroutine(gamecontrol.Victory());
+				victory = StartCoroutine(gamecontrol.Victory());
 		}
 		else if(!singleVictory && !doubleVictory && !tripleVictory)
 		{
-			StartCoroutine(gamecontrol.Victory());
+			victory = StartCoroutine(gamecontrol.Victory());
 			Debug.Log("NO VICTORY CONDITION, TAKE ATTENTION");
 		}
 		
-		//complete quest id
+		//complete quest id, once victory is reached
+		if(victory != null){
 		storedata.completeNPC[npcID] = questID+1;
 		Debug.Log("Complete NPC ID = "+npcID+" Quest ID = "+questID);
+		}
 		
 	}
 	

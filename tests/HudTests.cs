@@ -179,6 +179,35 @@ public class HudTests : GameTest
     }
 
     [Fact]
+    public void BattleOpensFadingInFromBlackAndThenHidesTheLoadingEffect()
+    {
+        var (control, _, _) = Battle(s => { });
+        control.loadingFX.SetActive(true);
+        Until(() => GameObject.FindWithTag("Player"), 3);
+        Host.Run(1);
+        Assert.True(control.guiTexture.enabled);
+        Assert.InRange(control.guiTexture.color.a, 0.1f, 0.9f);
+        Until(() => !control.loadingFX.activeSelf, 4);
+        Assert.False(control.guiTexture.enabled);
+    }
+
+    [Fact]
+    public void DoubleVictoryCompletesTheQuestOnlyWhenItsSecondGoalIsMet()
+    {
+        var (_, store, quest) = Battle(s => s.playerLvl = 5);
+        (quest.singleVictory, quest.doubleVictory, quest.modeBoss, quest.winAmountBoss, quest.maxBosskilled) = (false, true, true, true, 1);
+        KillEnemy();
+        Host.Run(4);
+        var ui = Find<InterfaceManager>("InterfaceManager");
+        Assert.Equal(0, store.completeNPC[0]);
+        Assert.False(ui.victoryLog.activeSelf);
+
+        Find<ObjectiveManager>("ObjectiveManager").RecordBossMode();
+        Assert.Equal(1, store.completeNPC[0]);
+        Until(() => ui.victoryLog.activeSelf, 5);
+    }
+
+    [Fact]
     public void DeadHeroRevivesForGoldThenWithTooLittleGoldGivesUpToGameOverWithTheBattleTotals()
     {
         var (_, store, quest) = Battle(s => (s.gold, s.playerLvl) = (30100, 5), 300);
