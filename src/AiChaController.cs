@@ -69,7 +69,7 @@ public class AiChaController : MonoBehaviour
 				// or below it.
 				targetRotation.x=0;
 				targetRotation.z=0;
-				var speedRot=TurnSpeed*Time.time;
+				var speedRot=TurnSpeed*Time.deltaTime;
 				if(dist<=DistanceAttack){
 					transform.rotation=Quaternion.Lerp(transform.rotation,targetRotation,speedRot);
 					if(aiState==0||BrutalMode){

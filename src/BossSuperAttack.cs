@@ -55,7 +55,7 @@ public class BossSuperAttack : MonoBehaviour {
                 } 
                 FireAttack(); 
             } else if(bombSkill) { 
-                spawnTimer -= Time.deltaTime; 
+                while(spawnTimer > 0) { spawnTimer -= Time.deltaTime; yield return null; } 
                 if(!animationPlayed) { 
                     gameObject.animation.Play("attackSpecial01", PlayMode.StopAll); 
                     yield return new WaitForSeconds(gameObject.animation.clip.length); 
@@ -65,7 +65,7 @@ public class BossSuperAttack : MonoBehaviour {
                     spawnTimer = oriSpawnTimer; 
                 } 
             } else if(minesSkill) { 
-                spawnTimer -= Time.deltaTime; 
+                while(spawnTimer > 0) { spawnTimer -= Time.deltaTime; yield return null; } 
                 if(!animationPlayed) { 
                     chamotor = gameObject.GetComponent("ChaMotor") as ChaMotor; 
                     gameObject.animation.Play("attackSpecial01", PlayMode.StopAll); 
@@ -79,7 +79,7 @@ public class BossSuperAttack : MonoBehaviour {
                 Debug.Log("Release The Kraken4!!!!"); 
             } 
         } 
-        if (fireMove == true&&fireSkill == true && clonedObject != null) { 
+        while (fireMove == true&&fireSkill == true && clonedObject != null) { 
             if (movement == patternMove.followBoss) { 
                 float temp = gameObject.transform.position.x; 
                 Vector3 temp2 = clonedObject.transform.position; 
@@ -102,6 +102,7 @@ public class BossSuperAttack : MonoBehaviour {
                 clonedObject.transform.position = temp2; 
                 clonedObject.transform.Rotate(Vector3.up, spinSpeed, Space.World); 
             } 
+            yield return null; 
         } 
     } 
     public void FireAttack() { 

@@ -126,12 +126,12 @@ public class ChaMotor : MonoBehaviour
 		
 		//Action Stop for Attack or Stunned etc
 		timer -= Time.deltaTime;
-		// When the timer runs out, both stop flags clear. StopMovement and StopForAttack therefore
-		// last only their given duration.
+		// When the timer runs out, both stop flags clear, though stopMovement holds while a knockback
+		// or charge runs. StopMovement and StopForAttack therefore last only their given duration.
 		if(timer <= 0)
 		{
 			timer = 0;
-			stopMovement = false;
+			stopMovement = knockback || charge;
 			stopForAttack = false;
 		}
 	}

@@ -26,10 +26,9 @@ public class ChaSkillManager : ChaSkillBase
             if(skillObj.GetComponent("SkillBase") as SkillBase) (skillObj.GetComponent("SkillBase") as SkillBase).Owner = gameObject;
 			skillObj.transform.forward = transform.forward;
 			character.SP -= skillManage.GetManaCost(SkillIndex[indexSkill], SkillLevel[indexSkill]);
+			// The cast time is recorded only for a cast, so too little mana starts no cooldown.
+			if(cooldownTemp.Length>0) cooldownTemp[SkillIndex[indexSkill]] = Time.time;
 		}
-		// The cast time is recorded whenever the skill object exists, even if mana was too low to
-		// cast.
-		if(cooldownTemp.Length>0) cooldownTemp[SkillIndex[indexSkill]] = Time.time;
 	}
 	base.DeploySkill();
 }

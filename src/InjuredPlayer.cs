@@ -24,11 +24,11 @@ public class InjuredPlayer : UnityEngine.MonoBehaviour {
         trapDuration = 10;
     }
     /// <summary>
-    /// Spawns a copy of explosionFX, but explosionBeam is taken from the prefab reference, not the
-    /// copy.
+    /// Spawns a copy of explosionFX into the scene; explosionFX and explosionBeam then refer to the
+    /// copy, so BackToStart moves and plays the copy.
     /// </summary>
     public virtual void Start() {
-        UnityEngine.Object.Instantiate(explosionFX);
+        explosionFX = UnityEngine.Object.Instantiate(explosionFX) as UnityEngine.GameObject;
         explosionBeam = explosionFX.GetComponent(typeof(UnityEngine.ParticleSystem)) as UnityEngine.ParticleSystem;
         UnityEngine.Debug.Log("instantiate fx");
     }

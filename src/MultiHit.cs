@@ -58,6 +58,8 @@ public class MultiHit : MonoBehaviour {
 		}
 		
 		
+		if(!CritCounter)
+			return;
 		if(damageMult > 1)
 			CritCounter.guiText.text = "COMBO X" + damageMult;
 		else
@@ -104,21 +106,21 @@ public class MultiHit : MonoBehaviour {
 				if(detectPoint >= 2 && detectPoint < 3)
 				{
 					damageMult = 2;
-					scaleupdown.ScaleStart(0.2f, 0.4f);
+					if(scaleupdown) scaleupdown.ScaleStart(0.2f, 0.4f);
 				}
 				else if(detectPoint >= 3 && detectPoint < 4)
 				{
 					damageMult = 3;
-					scaleupdown.ScaleStart(0.2f, 0.4f);
+					if(scaleupdown) scaleupdown.ScaleStart(0.2f, 0.4f);
 				}
 				else if(detectPoint >= 4 && detectPoint < 5)
 				{
 					damageMult = 4;
-					scaleupdown.ScaleStart(0.3f, 0.5f);
+					if(scaleupdown) scaleupdown.ScaleStart(0.3f, 0.5f);
 				}
 				else if(detectPoint >= 5)
 				{
-					scaleupdown.ScaleStart(0.2f, 0.4f);
+					if(scaleupdown) scaleupdown.ScaleStart(0.2f, 0.4f);
 					detectPoint = 4;
 				}
 			}

@@ -43,12 +43,10 @@ public class SpawnEnemy : MonoBehaviour {
             if ((sizeenemy.Length < enemyCount) && (Time.time > timetemp + timeSpawn)) {
                 timetemp = Time.time;
                 indexSpawn = Random.Range(0, Objectman.Length);
-                // The Y offset adds the spawner's own height again, so spawns sit at double its Y.
-                Instantiate(Objectman[indexSpawn], transform.position + new Vector3(Random.Range(-radius, radius), transform.position.y, Random.Range(-radius, radius)), Quaternion.identity);
+                GameObject spawned = Instantiate(Objectman[indexSpawn], transform.position + new Vector3(Random.Range(-radius, radius), 0, Random.Range(-radius, radius)), Quaternion.identity) as GameObject;
                 if (infiniteMap) {
-                    // Sets stats on the prefab, not the spawned copy, so the values apply to later
-                    // spawns of that prefab.
-                    CharacterStats temp = Objectman[indexSpawn].GetComponent("CharacterStats") as CharacterStats;
+                    // Sets stats on the spawned copy, before its Start takes them as its maximums.
+                    CharacterStats temp = spawned.GetComponent("CharacterStats") as CharacterStats;
                     temp.SetStats(enemyDmg, enemyHp, enemyPoint);
                 }
             }
@@ -59,7 +57,7 @@ public class SpawnEnemy : MonoBehaviour {
                 // Objectman.Length or the index runs past the end.
                 indexSpawn ++;
                 currentBoss ++;
-                Instantiate(Objectman[indexSpawn-1], transform.position + new Vector3(Random.Range(-radius, radius), transform.position.y, Random.Range(-radius, radius)), Quaternion.identity);
+                Instantiate(Objectman[indexSpawn-1], transform.position + new Vector3(Random.Range(-radius, radius), 0, Random.Range(-radius, radius)), Quaternion.identity);
                 // The spawner disables itself once bossAmount bosses have appeared.
                 if (currentBoss >= bossAmount)
                     gameObject.SetActive(false);

@@ -77,6 +77,7 @@ public class SpawnManager : MonoBehaviour
             // in this same call.
             this.wave = 0;
             this.spawner0 = 0;
+            this.spawnenemy0.Objectman[0] = this.enemyPrefab[0];
             this.UpgradeEnemyStats();
         }
         if (this.spawner1 + this.wave < 40)
@@ -85,6 +86,7 @@ public class SpawnManager : MonoBehaviour
         {
             this.wave = 0;
             this.spawner1 = 0;
+            this.spawnenemy1.Objectman[0] = this.enemyPrefab[0];
             this.UpgradeEnemyStats();
         }
         if (this.spawner2 + this.wave < 40)
@@ -93,6 +95,7 @@ public class SpawnManager : MonoBehaviour
         {
             this.wave = 0;
             this.spawner2 = 0;
+            this.spawnenemy2.Objectman[0] = this.enemyPrefab[0];
             this.UpgradeEnemyStats();
         }
     }

@@ -258,9 +258,9 @@ public virtual IEnumerator HomingBombMode()
 		// cast.
 		yield return new WaitForSeconds(1);	
 		bombPrefab[i].SetActive(true);
-		// Activating the last bomb re-arms the windup, so another cast starts while the skill
-		// timer is still counting.
-		if(i == bombPrefab.Length-1){
+		// Activating the last bomb re-arms the windup while the skill still runs, so bombs that
+		// have hit are sent again within the same cast; once it ends, only the cooldown re-arms.
+		if(i == bombPrefab.Length-1 && skillUnleashing){
 			SuperUnleash();
 			Debug.Log("its maximum bullet"+i);				
 		}

@@ -31,7 +31,7 @@ public class BossTests : GameTest
             var trap = Make("Trap", boss, false).AddComponent<InjuredPlayer>();
             trap.gameObject.AddComponent<BoxCollider>();
             (trap.trapMode, trap.Damage, trap.parentBoss) = (true, 10, boss);
-            trap.explosionFX = Scenes.Part("explosionFX", boss, false);
+            trap.explosionFX = Host.Prefab(Scenes.Part("explosionFX"));
             trap.startFX = Scenes.Part("startFX", boss, false);
             return trap.gameObject;
         }
@@ -55,6 +55,7 @@ public class BossTests : GameTest
         var fire = prefabs[0].AddComponent<BossSuperAttack>();
         var blast = prefabs[1].AddComponent<BossSuperAttack>();
         (fire.fireSkill, fire.skillprefab, fire.skilltimer) = (true, Host.Prefab(Make("Fire")), 1);
+        (fire.fireMove, fire.movement, fire.spinSpeed, fire.skillDuration) = (true, patternMove.spinning, 10, 0.5f);
         (blast.bombSkill, blast.skillprefab, blast.skilltimer) = (true, Host.Prefab(Make("Blast")), 1);
 
         var caster = Scenes.Enemy("Caster", loot);
@@ -79,6 +80,12 @@ public class BossTests : GameTest
         Until(() => bosses[0].superPrefab.activeSelf && bosses[1].crossPrefab.All(c => c.activeSelf), 3);
         Until(() => bosses[3].trapPrefab.All(t => t.activeSelf && !t.transform.parent) && bosses[2].bombPrefab.All(b => b.activeSelf), 5);
         Until(() => GameObject.Find("Fire(Clone)"), 3);
+        Until(() => !GameObject.Find("Fire(Clone)"), 1);
+        Until(() => GameObject.Find("Fire(Clone)"), 1);
+        var flame = GameObject.Find("Fire(Clone)").transform;
+        var turned = flame.rotation;
+        Host.Frame();
+        Assert.Equal(Quaternion.Euler(0, 10, 0) * turned, flame.rotation); // it spins every frame it lives
         Until(() => GameObject.Find("Blast(Clone)"), 6);
 
         var bomb = bosses[2].bombPrefab[0];
@@ -95,7 +102,11 @@ public class BossTests : GameTest
         hp = hero.HP;
         for (int i = 0; i < 5; i++) { trap.SendMessage("OnTriggerStay", hero.collider); Host.Frame(); }
         Assert.Equal(hp - 20, hero.HP);
+        var at = trap.transform.position;
         trap.SendMessage("OnTriggerExit", hero.collider);
+        var blown = trap.GetComponent<InjuredPlayer>().explosionFX;
+        Assert.True(blown.activeInHierarchy && blown.particleSystem.isPlaying);
+        Assert.Equal(at, blown.transform.position);
         Assert.False(trap.activeSelf);
         Assert.Same(bosses[3].transform, trap.transform.parent);
 
@@ -110,6 +121,32 @@ public class BossTests : GameTest
         foreach (var boss in bosses) for (int i = 0; i < 3; i++) sword.SendMessage("OnTriggerEnter", boss.collider);
         Host.Run(0.5f);
         Assert.All(bosses, b => Assert.True(b.bossDead && !b.superPrefab.activeSelf && b.crossPrefab.Concat(b.bombPrefab).Concat(b.trapPrefab).All(g => !g.activeSelf)));
+    }
+
+    [Fact]
+    public void BombSkillBlastsOnItsFirstUseHomingBombsWaitForTheNextCastAfterTheCooldown()
+    {
+        Host.Scene("scene_boss", () => Scenes.Battle(null));
+        Host.Open("scene_boss");
+        Store.ChosenQuest = "boss_quest";
+        Scenes.Quest("boss_quest", 0, 0, 1);
+        var prefab = Boss("homingBombMode", Scenes.GoldLoot());
+        var super = prefab.GetComponent<SuperBoss>();
+        (super.skillDuration, super.cooldownSuper) = (1, 3);
+        var blast = prefab.AddComponent<BossSuperAttack>();
+        (blast.bombSkill, blast.skillprefab, blast.skilltimer) = (true, Host.Prefab(Make("Blast")), 2);
+        var spawn = Find<SpawnEnemy>("Spawner");
+        (spawn.Objectman, spawn.bossSpawn, spawn.bossAmount) = (new[] { prefab }, true, 1);
+        Until(() => GameObject.Find("BosshomingBombMode(Clone)"), 10);
+        var boss = GameObject.Find("BosshomingBombMode(Clone)").GetComponent<SuperBoss>();
+        Until(() => GameObject.Find("Blast(Clone)"), 3.5f);
+
+        var bomb = boss.bombPrefab[0];
+        Until(() => boss.bombPrefab[1].activeSelf, 5);
+        bomb.SendMessage("OnTriggerEnter", GameObject.FindWithTag("Player").collider);
+        Host.Run(2);
+        Assert.False(bomb.activeSelf);
+        Until(() => bomb.activeSelf, 3);
     }
 }
 

@@ -57,6 +57,10 @@ public class BattleTests : GameTest
         Assert.Equal(objective.title, Host.Find("transitionText").GetComponent<TextMesh>().text);
         Until(() => GameObject.FindWithTag("Enemy"), 4);
         var enemy = GameObject.FindWithTag("Enemy").GetComponent<CharacterStats>();
+        float Facing() => Vector3.Dot(enemy.transform.forward, (hero.transform.position - enemy.transform.position).normalized);
+        Host.Frame(2);
+        Assert.InRange(Facing(), -0.9f, 0); // it turns toward the hero a part of the way each frame
+        Until(() => Facing() > 0.99f, 1);
         Until(() => hero.GetComponent<CharacterStats>().HP < 130, 6);
 
         hero.transform.Find("AutoTarget").SendMessage("OnTriggerStay", enemy.collider);

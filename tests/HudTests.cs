@@ -83,14 +83,14 @@ public class HudTests : GameTest
         Assert.Equal(80, hero.SP);
         var enemy = GameObject.FindWithTag("Enemy").GetComponent<CharacterStats>();
         var cam = GameObject.Find("GameCameraTopDown").transform;
-        Vector3 offset = cam.position - hero.transform.position;
+        Vector3 offset = cam.position - hero.transform.position, stood = hero.transform.position;
 
         Host.Key("s");
         var skill = Find<ButtonSkill>("Skill02");
         Assert.Equal(30, hero.SP);
         Assert.True(ButtonSkill.worldLock);
         var cast = GameObject.Find("Super(Clone)");
-        Assert.Equal(hero.transform.position, cast.transform.position);
+        Assert.Equal(stood, cast.transform.position); // where the hero stood when the key went down
         Assert.Equal("power201 activated", GameObject.Find("textFX(Clone)").GetComponent<FloatText>().Text);
         Until(() => cam.position - hero.transform.position != offset, 1);
         var zone = cast.transform.Find("HitZone");
