@@ -104,7 +104,7 @@ public class LoginScript : MonoBehaviour
 		}
 	}
 
-	// Keeps the user's id and credentials in the save.
+	// Keeps the user's id and email in the save; the password stays in memory, as Save writes none.
 	void KeepUser (int userID)
 	{
 		storeData.userID = userID;
