@@ -1,5 +1,5 @@
 // Stand-in for the UnityScript and Boo runtimes (UnityScript.Lang, Boo.Lang.Runtime): the helpers
-// that the decompiled scripts call, doing what those runtimes do.
+// that the scripts call, doing what those runtimes do.
 using System;
 using System.Collections;
 
