@@ -184,11 +184,11 @@ public class GameControl : MonoBehaviour
 	/// from running it twice.
 	/// </summary>
 	public virtual void  SpawnPlayer (){
-		GameObject transf = GameObject.Find("PlayerSpawner");
+		GameObject spawner = GameObject.Find("PlayerSpawner");
 		spawnBeam.Stop();
 		spawnBeam.Clear();
 		spawnBeam.Play();
-		player = (GameObject)Instantiate(playerPrefab, new Vector3(transf.transform.position.x, transf.transform.position.y, transf.transform.position.z), Quaternion.identity);
+		player = (GameObject)Instantiate(playerPrefab, new Vector3(spawner.transform.position.x, spawner.transform.position.y, spawner.transform.position.z), Quaternion.identity);
 		player.tag = "Player";
 		player.name = "Saladin";
 		player.SetActive(true);
