@@ -208,9 +208,8 @@ public class GameControl : MonoBehaviour
 		fadeblack = false;
 		fadewhite = true;
 		gameObject.guiTexture.enabled = true;
-		float a = 1;
 		Color color = gameObject.guiTexture.color;
-		color.a = a; gameObject.guiTexture.color = color;
+		color.a = 1; gameObject.guiTexture.color = color;
 		
 		//summon skill
 		buttonskill = GameObject.Find("Skill01").GetComponent("ButtonSkill") as ButtonSkill;
@@ -319,18 +318,16 @@ public class GameControl : MonoBehaviour
 	
 	public virtual void  FadeBlack (){
 		// set the initial alpha
-		int a = 0;
 		Color color = gameObject.guiTexture.color;
-		color.a = a; gameObject.guiTexture.color = color;
+		color.a = 0; gameObject.guiTexture.color = color;
 		fadeblack = true;
 		enableFade = true;
 	}
 	
 	public virtual void  FadeWhite (){
 		// set the initial alpha
-		int a = 1;
 		Color color = gameObject.guiTexture.color;
-		color.a = a; gameObject.guiTexture.color = color;
+		color.a = 1; gameObject.guiTexture.color = color;
 		fadewhite = true;
 		enableFade = true;
 	}
