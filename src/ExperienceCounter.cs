@@ -131,11 +131,9 @@ public class ExperienceCounter : MonoBehaviour
     {
         if (false == (chadeath) && CurrentLvl < MaxLevel)
         {
-            var i = default(int);
-            i = 0;
             // The last threshold reached sets the level. With 250 exp, 0, 100 and 220 are reached,
             // so the level is 3. The loop stops at the cap's threshold, so the level stays at most 21.
-            for (; i < MaxLevel; i++)
+            for (var i = 0; i < MaxLevel; i++)
             {
                 if (CurrentExp >= NextExp[i])
                 {
@@ -201,8 +199,7 @@ public class ExperienceCounter : MonoBehaviour
                 CurrentLvl = NextLvl[CurrentLvl];
                 if (LevelUpFx)
                 {
-                    GameObject clone = null;
-                    clone = (GameObject)Instantiate(LevelUpFx, gameObject.transform.position, Quaternion.identity);
+                    GameObject clone = (GameObject)Instantiate(LevelUpFx, gameObject.transform.position, Quaternion.identity);
                     // The effect is parented to this object so it follows it.
                     clone.gameObject.transform.parent = gameObject.transform;
                 }
