@@ -36,9 +36,9 @@ public class HealthBar : UnityEngine.MonoBehaviour {
             // whole-percent steps.
             healthPercentage = (chahealth * 100) / defaultHitPoints;
             var  percentage = (healthPercentage / 100);
-            var  tmphealth = healthBar.localScale;
-            tmphealth.x = percentage;
-            healthBar.localScale = tmphealth;
+            var  scale = healthBar.localScale;
+            scale.x = percentage;
+            healthBar.localScale = scale;
             healthtext.guiText.text = "" + chahealth + "/" + defaultHitPoints;
             }
         // Death is handled once; after chadeath is set no further damage applies.
