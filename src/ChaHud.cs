@@ -23,9 +23,9 @@ public class ChaHud : MonoBehaviour
 	public virtual void  CalculateHp (){
 		// Example: HP 30 of HPmax 120 gives 25, so the bar's x scale becomes 0.25.
 		healthPercentage = (characterstats.HP*100)/characterstats.HPmax;
-		float convert = healthPercentage / 100;
+		float fraction = healthPercentage / 100;
 		Vector3 scale = healthBar.localScale;
-		scale.x = convert;
+		scale.x = fraction;
 		healthBar.localScale = scale;
 	}
 }
