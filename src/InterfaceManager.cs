@@ -93,11 +93,10 @@ public class InterfaceManager
     /// </summary>
     public virtual void RevivePopUp (bool on)
     {
-        var on2 = true;
         // Down bar down and top bar up hides the HUD. CharacterRevivedUI reverses both moves.
         uimove.DownUiDown();
         uimove.UpUiUp();
-        if (on == on2)
+        if (on)
         {
             textRevive.guiText.text = alldata.textRevive;
             popupRevive.SetActive(true);
@@ -125,8 +124,7 @@ public class InterfaceManager
 
     public virtual void NoRevivePot (bool on)
     {
-        var on2 = true;
-        if (on == on2)
+        if (on)
         {
             textNoPot.guiText.text = alldata.textNoPot;
             popupNoPot.SetActive(true);
@@ -145,8 +143,7 @@ public class InterfaceManager
     /// </summary>
     public virtual void GameOverPopUp (bool on)
     {
-        var on2 = true;
-        if (on == on2)
+        if (on)
         {
         }
         else
