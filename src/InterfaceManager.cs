@@ -214,10 +214,9 @@ public class InterfaceManager
     /// </summary>
     public virtual void WarningTextFade ()
     {
-        var a = 1;
-        var i = textWarning.guiText.color;
-        i.a = a;
-        textWarning.guiText.color = i;
+        var color = textWarning.guiText.color;
+        color.a = 1;
+        textWarning.guiText.color = color;
         textWarning.guiText.enabled = true;
         fadinggeneric.fadeOff = true;
         // The fade is restarted each call, so back-to-back warnings extend the display rather than
