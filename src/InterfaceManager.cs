@@ -233,9 +233,8 @@ public class InterfaceManager
     {
         uimove.DownUiDown();
         uimove.UpUiUp();
-        PopUpManager popupmanager = null;
         // This assumes an object named PopUpManager exists in the scene.
-        popupmanager = (GameObject.Find("PopUpManager").GetComponent("PopUpManager")) as PopUpManager;
+        PopUpManager popupmanager = (GameObject.Find("PopUpManager").GetComponent("PopUpManager")) as PopUpManager;
         popupmanager.UnhideStoryCamera();
         victoryText.guiText.text = "Victory!";
         yield return new WaitForSeconds(1);
@@ -244,12 +243,10 @@ public class InterfaceManager
         textGeneric.guiText.text = alldata.textVictory;
         victoryLog.SetActive(true);
         HideButtonQuitMenu();
-        ExperienceCounter levelup = null;
-        levelup = (GameObject.Find("ExperienceCounter").GetComponent("ExperienceCounter")) as ExperienceCounter;
+        ExperienceCounter levelup = (GameObject.Find("ExperienceCounter").GetComponent("ExperienceCounter")) as ExperienceCounter;
         // The experience and gold totals run at the same time, and each counts on its own.
         StartCoroutine_Auto(levelup.TotalingExp(expCollected));
-        GoldCounter goldcounter = null;
-        goldcounter = (GameObject.Find("GoldCounter").GetComponent("GoldCounter")) as GoldCounter;
+        GoldCounter goldcounter = (GameObject.Find("GoldCounter").GetComponent("GoldCounter")) as GoldCounter;
         StartCoroutine_Auto(goldcounter.TotalingGold(goldCollected));
     }
 
@@ -260,18 +257,15 @@ public class InterfaceManager
     {
         uimove.DownUiDown();
         uimove.UpUiUp();
-        PopUpManager popupmanager2 = null;
-        popupmanager2 = (GameObject.Find("PopUpManager").GetComponent("PopUpManager")) as PopUpManager;
+        PopUpManager popupmanager2 = (GameObject.Find("PopUpManager").GetComponent("PopUpManager")) as PopUpManager;
         popupmanager2.UnhideStoryCamera();
         victoryText.guiText.text = "GameOver";
         yield return new WaitForSeconds(1);
         victoryLog.SetActive(true);
         HideButtonQuitMenu();
-        ExperienceCounter levelup = null;
-        levelup = (GameObject.Find("ExperienceCounter").GetComponent("ExperienceCounter")) as ExperienceCounter;
+        ExperienceCounter levelup = (GameObject.Find("ExperienceCounter").GetComponent("ExperienceCounter")) as ExperienceCounter;
         StartCoroutine_Auto(levelup.TotalingExp(expCollected));
-        GoldCounter goldcounter = null;
-        goldcounter = (GameObject.Find("GoldCounter").GetComponent("GoldCounter")) as GoldCounter;
+        GoldCounter goldcounter = (GameObject.Find("GoldCounter").GetComponent("GoldCounter")) as GoldCounter;
         StartCoroutine_Auto(goldcounter.TotalingGold(goldCollected));
     }
 
