@@ -243,9 +243,9 @@ public class InterfaceManager
         textGeneric.guiText.text = alldata.textVictory;
         victoryLog.SetActive(true);
         HideButtonQuitMenu();
-        ExperienceCounter levelup = (GameObject.Find("ExperienceCounter").GetComponent("ExperienceCounter")) as ExperienceCounter;
+        ExperienceCounter experiencecounter = (GameObject.Find("ExperienceCounter").GetComponent("ExperienceCounter")) as ExperienceCounter;
         // The experience and gold totals run at the same time, and each counts on its own.
-        StartCoroutine_Auto(levelup.TotalingExp(expCollected));
+        StartCoroutine_Auto(experiencecounter.TotalingExp(expCollected));
         GoldCounter goldcounter = (GameObject.Find("GoldCounter").GetComponent("GoldCounter")) as GoldCounter;
         StartCoroutine_Auto(goldcounter.TotalingGold(goldCollected));
     }
@@ -263,8 +263,8 @@ public class InterfaceManager
         yield return new WaitForSeconds(1);
         victoryLog.SetActive(true);
         HideButtonQuitMenu();
-        ExperienceCounter levelup = (GameObject.Find("ExperienceCounter").GetComponent("ExperienceCounter")) as ExperienceCounter;
-        StartCoroutine_Auto(levelup.TotalingExp(expCollected));
+        ExperienceCounter experiencecounter = (GameObject.Find("ExperienceCounter").GetComponent("ExperienceCounter")) as ExperienceCounter;
+        StartCoroutine_Auto(experiencecounter.TotalingExp(expCollected));
         GoldCounter goldcounter = (GameObject.Find("GoldCounter").GetComponent("GoldCounter")) as GoldCounter;
         StartCoroutine_Auto(goldcounter.TotalingGold(goldCollected));
     }
