@@ -257,8 +257,8 @@ public class InterfaceManager
     {
         uimove.DownUiDown();
         uimove.UpUiUp();
-        PopUpManager popupmanager2 = (GameObject.Find("PopUpManager").GetComponent("PopUpManager")) as PopUpManager;
-        popupmanager2.UnhideStoryCamera();
+        PopUpManager popupmanager = (GameObject.Find("PopUpManager").GetComponent("PopUpManager")) as PopUpManager;
+        popupmanager.UnhideStoryCamera();
         victoryText.guiText.text = "GameOver";
         yield return new WaitForSeconds(1);
         victoryLog.SetActive(true);
