@@ -53,8 +53,7 @@ public class itempickup : MonoBehaviour
             }
             if (typeQuestItem)
             {
-                ObjectiveManager objectivemanager = null;
-                objectivemanager = GameObject.Find("ObjectiveManager").GetComponent("ObjectiveManager") as ObjectiveManager;
+                ObjectiveManager objectivemanager = GameObject.Find("ObjectiveManager").GetComponent("ObjectiveManager") as ObjectiveManager;
                 // Quest items pass valueGold as the collect amount; there is no separate field for
                 // it.
                 objectivemanager.RecordCollectMode(valueGold);
