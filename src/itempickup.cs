@@ -60,13 +60,13 @@ public class itempickup : MonoBehaviour
             }
             if (typePotion)
             {
-                var characterstats1 = other.gameObject.GetComponent("CharacterStats") as CharacterStats;
-                characterstats1.AddHitPoints(valueHP);
+                var characterstats = other.gameObject.GetComponent("CharacterStats") as CharacterStats;
+                characterstats.AddHitPoints(valueHP);
             }
             if (typeMana)
             {
-                var characterstats2 = other.gameObject.GetComponent("CharacterStats") as CharacterStats;
-                characterstats2.AddManaPoints(valueMana);
+                var characterstats = other.gameObject.GetComponent("CharacterStats") as CharacterStats;
+                characterstats.AddManaPoints(valueMana);
             }
             if (typeWeapon)
             {
