@@ -42,7 +42,7 @@ public class ButtonSkill : MonoBehaviour
  public static bool worldLock; //synchronise channeling world
  
  public bool checkTexture;
- private int n;
+ private int skillBand;
  private bool enableOffset;
  
  public bool slowtime;
@@ -114,36 +114,36 @@ public class ButtonSkill : MonoBehaviour
  		} 
  		else  //if the user has set the skill
 		{
-        // n is the hundreds band of the ID. skillID-1-n is the zero-based index into that band's
-        // arrays, e.g. 203 gives n=200 and index 2.
+        // skillBand is the hundreds band of the ID. skillID-1-skillBand is the zero-based index into
+        // that band's arrays, e.g. 203 gives skillBand=200 and index 2.
         if (skillID < 200) 
-       		 n=100;
+       		 skillBand=100;
        	 else if (skillID >= 200 && skillID < 300) 
-       	 	n=200;
+       	 	skillBand=200;
        	 else if (skillID >= 300 && skillID < 400) 
-       	 	n=300;
+       	 	skillBand=300;
        	 else if(skillID >= 400 && skillID < 500) 
-       	 	n=400;
+       	 	skillBand=400;
        	 
         if (forSlot==1) 
  		{
- 		intervalTime=alldata.intervalTime01[skillID-1-n];
- 		mpUsage=alldata.mpUsage01[skillID-1-n];
+ 		intervalTime=alldata.intervalTime01[skillID-1-skillBand];
+ 		mpUsage=alldata.mpUsage01[skillID-1-skillBand];
  		}
  		else if (forSlot==2) 
  		{
- 		intervalTime=alldata.intervalTime02[skillID-1-n];
- 		mpUsage=alldata.mpUsage02[skillID-1-n];
+ 		intervalTime=alldata.intervalTime02[skillID-1-skillBand];
+ 		mpUsage=alldata.mpUsage02[skillID-1-skillBand];
  		}
  		else if (forSlot==3) 
  		{
- 		intervalTime=alldata.intervalTime03[skillID-1-n];
- 		mpUsage=alldata.mpUsage03[skillID-1-n];
+ 		intervalTime=alldata.intervalTime03[skillID-1-skillBand];
+ 		mpUsage=alldata.mpUsage03[skillID-1-skillBand];
  		}
  		else if (forSlot==4) 
  		{
- 		intervalTime=alldata.intervalTime04[skillID-1-n];
- 		mpUsage=alldata.mpUsage04[skillID-1-n];
+ 		intervalTime=alldata.intervalTime04[skillID-1-skillBand];
+ 		mpUsage=alldata.mpUsage04[skillID-1-skillBand];
  		}
  		
 
@@ -154,14 +154,14 @@ public class ButtonSkill : MonoBehaviour
  		guiTexture.texture = activatebutton[1];
 
  		//instantiate skill
- 		if(n==100)
- 		currentSkill = Instantiate(skillPrefabSlot01[skillID-1-n]) as GameObject;
- 		else if (n==200)
- 		currentSkill = Instantiate(skillPrefabSlot02[skillID-1-n]) as GameObject;
- 		else if (n==300)
- 		currentSkill = Instantiate(skillPrefabSlot03[skillID-1-n]) as GameObject;
- 		else if (n==400)
- 		currentSkill = Instantiate(skillPrefabSlot04[skillID-1-n]) as GameObject;
+ 		if(skillBand==100)
+ 		currentSkill = Instantiate(skillPrefabSlot01[skillID-1-skillBand]) as GameObject;
+ 		else if (skillBand==200)
+ 		currentSkill = Instantiate(skillPrefabSlot02[skillID-1-skillBand]) as GameObject;
+ 		else if (skillBand==300)
+ 		currentSkill = Instantiate(skillPrefabSlot03[skillID-1-skillBand]) as GameObject;
+ 		else if (skillBand==400)
+ 		currentSkill = Instantiate(skillPrefabSlot04[skillID-1-skillBand]) as GameObject;
  		
  		// The skill object stays inactive until ActivateSkill places and enables it.
  		currentSkill.SetActive(false);
@@ -328,7 +328,7 @@ public class ButtonSkill : MonoBehaviour
 		currentSkill.SetActive(true);
 		// Band-100 skills hide the player while the power runs and pass 1 to ActivatePower. Every
 		// other band passes 2.
-		if (n==100)
+		if (skillBand==100)
 		{
 		player.SetActive(false);
 		StartCoroutine(superattack.ActivatePower(1));
