@@ -184,11 +184,11 @@ public class GameControl : MonoBehaviour
 	/// from running it twice.
 	/// </summary>
 	public virtual void  SpawnPlayer (){
-		GameObject transf = GameObject.Find("PlayerSpawner");
+		GameObject spawner = GameObject.Find("PlayerSpawner");
 		spawnBeam.Stop();
 		spawnBeam.Clear();
 		spawnBeam.Play();
-		player = (GameObject)Instantiate(playerPrefab, new Vector3(transf.transform.position.x, transf.transform.position.y, transf.transform.position.z), Quaternion.identity);
+		player = (GameObject)Instantiate(playerPrefab, new Vector3(spawner.transform.position.x, spawner.transform.position.y, spawner.transform.position.z), Quaternion.identity);
 		player.tag = "Player";
 		player.name = "Saladin";
 		player.SetActive(true);
@@ -208,9 +208,8 @@ public class GameControl : MonoBehaviour
 		fadeblack = false;
 		fadewhite = true;
 		gameObject.guiTexture.enabled = true;
-		float a = 1;
 		Color color = gameObject.guiTexture.color;
-		color.a = a; gameObject.guiTexture.color = color;
+		color.a = 1; gameObject.guiTexture.color = color;
 		
 		//summon skill
 		buttonskill = GameObject.Find("Skill01").GetComponent("ButtonSkill") as ButtonSkill;
@@ -319,18 +318,16 @@ public class GameControl : MonoBehaviour
 	
 	public virtual void  FadeBlack (){
 		// set the initial alpha
-		int a = 0;
 		Color color = gameObject.guiTexture.color;
-		color.a = a; gameObject.guiTexture.color = color;
+		color.a = 0; gameObject.guiTexture.color = color;
 		fadeblack = true;
 		enableFade = true;
 	}
 	
 	public virtual void  FadeWhite (){
 		// set the initial alpha
-		int a = 1;
 		Color color = gameObject.guiTexture.color;
-		color.a = a; gameObject.guiTexture.color = color;
+		color.a = 1; gameObject.guiTexture.color = color;
 		fadewhite = true;
 		enableFade = true;
 	}

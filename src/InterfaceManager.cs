@@ -93,11 +93,10 @@ public class InterfaceManager
     /// </summary>
     public virtual void RevivePopUp (bool on)
     {
-        var on2 = true;
         // Down bar down and top bar up hides the HUD. CharacterRevivedUI reverses both moves.
         uimove.DownUiDown();
         uimove.UpUiUp();
-        if (on == on2)
+        if (on)
         {
             textRevive.guiText.text = alldata.textRevive;
             popupRevive.SetActive(true);
@@ -125,8 +124,7 @@ public class InterfaceManager
 
     public virtual void NoRevivePot (bool on)
     {
-        var on2 = true;
-        if (on == on2)
+        if (on)
         {
             textNoPot.guiText.text = alldata.textNoPot;
             popupNoPot.SetActive(true);
@@ -145,8 +143,7 @@ public class InterfaceManager
     /// </summary>
     public virtual void GameOverPopUp (bool on)
     {
-        var on2 = true;
-        if (on == on2)
+        if (on)
         {
         }
         else
@@ -217,10 +214,9 @@ public class InterfaceManager
     /// </summary>
     public virtual void WarningTextFade ()
     {
-        var a = 1;
-        var i = textWarning.guiText.color;
-        i.a = a;
-        textWarning.guiText.color = i;
+        var color = textWarning.guiText.color;
+        color.a = 1;
+        textWarning.guiText.color = color;
         textWarning.guiText.enabled = true;
         fadinggeneric.fadeOff = true;
         // The fade is restarted each call, so back-to-back warnings extend the display rather than
@@ -237,9 +233,8 @@ public class InterfaceManager
     {
         uimove.DownUiDown();
         uimove.UpUiUp();
-        PopUpManager popupmanager = null;
         // This assumes an object named PopUpManager exists in the scene.
-        popupmanager = (GameObject.Find("PopUpManager").GetComponent("PopUpManager")) as PopUpManager;
+        PopUpManager popupmanager = (GameObject.Find("PopUpManager").GetComponent("PopUpManager")) as PopUpManager;
         popupmanager.UnhideStoryCamera();
         victoryText.guiText.text = "Victory!";
         yield return new WaitForSeconds(1);
@@ -248,12 +243,10 @@ public class InterfaceManager
         textGeneric.guiText.text = alldata.textVictory;
         victoryLog.SetActive(true);
         HideButtonQuitMenu();
-        ExperienceCounter levelup = null;
-        levelup = (GameObject.Find("ExperienceCounter").GetComponent("ExperienceCounter")) as ExperienceCounter;
+        ExperienceCounter experiencecounter = (GameObject.Find("ExperienceCounter").GetComponent("ExperienceCounter")) as ExperienceCounter;
         // The experience and gold totals run at the same time, and each counts on its own.
-        StartCoroutine_Auto(levelup.TotalingExp(expCollected));
-        GoldCounter goldcounter = null;
-        goldcounter = (GameObject.Find("GoldCounter").GetComponent("GoldCounter")) as GoldCounter;
+        StartCoroutine_Auto(experiencecounter.TotalingExp(expCollected));
+        GoldCounter goldcounter = (GameObject.Find("GoldCounter").GetComponent("GoldCounter")) as GoldCounter;
         StartCoroutine_Auto(goldcounter.TotalingGold(goldCollected));
     }
 
@@ -264,18 +257,15 @@ public class InterfaceManager
     {
         uimove.DownUiDown();
         uimove.UpUiUp();
-        PopUpManager popupmanager2 = null;
-        popupmanager2 = (GameObject.Find("PopUpManager").GetComponent("PopUpManager")) as PopUpManager;
-        popupmanager2.UnhideStoryCamera();
+        PopUpManager popupmanager = (GameObject.Find("PopUpManager").GetComponent("PopUpManager")) as PopUpManager;
+        popupmanager.UnhideStoryCamera();
         victoryText.guiText.text = "GameOver";
         yield return new WaitForSeconds(1);
         victoryLog.SetActive(true);
         HideButtonQuitMenu();
-        ExperienceCounter levelup = null;
-        levelup = (GameObject.Find("ExperienceCounter").GetComponent("ExperienceCounter")) as ExperienceCounter;
-        StartCoroutine_Auto(levelup.TotalingExp(expCollected));
-        GoldCounter goldcounter = null;
-        goldcounter = (GameObject.Find("GoldCounter").GetComponent("GoldCounter")) as GoldCounter;
+        ExperienceCounter experiencecounter = (GameObject.Find("ExperienceCounter").GetComponent("ExperienceCounter")) as ExperienceCounter;
+        StartCoroutine_Auto(experiencecounter.TotalingExp(expCollected));
+        GoldCounter goldcounter = (GameObject.Find("GoldCounter").GetComponent("GoldCounter")) as GoldCounter;
         StartCoroutine_Auto(goldcounter.TotalingGold(goldCollected));
     }
 

@@ -53,21 +53,20 @@ public class itempickup : MonoBehaviour
             }
             if (typeQuestItem)
             {
-                ObjectiveManager objectivemanager = null;
-                objectivemanager = GameObject.Find("ObjectiveManager").GetComponent("ObjectiveManager") as ObjectiveManager;
+                ObjectiveManager objectivemanager = GameObject.Find("ObjectiveManager").GetComponent("ObjectiveManager") as ObjectiveManager;
                 // Quest items pass valueGold as the collect amount; there is no separate field for
                 // it.
                 objectivemanager.RecordCollectMode(valueGold);
             }
             if (typePotion)
             {
-                var characterstats1 = other.gameObject.GetComponent("CharacterStats") as CharacterStats;
-                characterstats1.AddHitPoints(valueHP);
+                var characterstats = other.gameObject.GetComponent("CharacterStats") as CharacterStats;
+                characterstats.AddHitPoints(valueHP);
             }
             if (typeMana)
             {
-                var characterstats2 = other.gameObject.GetComponent("CharacterStats") as CharacterStats;
-                characterstats2.AddManaPoints(valueMana);
+                var characterstats = other.gameObject.GetComponent("CharacterStats") as CharacterStats;
+                characterstats.AddManaPoints(valueMana);
             }
             if (typeWeapon)
             {
