@@ -109,10 +109,8 @@ public class GameControlTown : MonoBehaviour {
 		enableFade = true;
 		gameObject.guiTexture.enabled = true;
 		// Overlay is forced to opaque before the intro plate plays.
-		float a = 1;
-		Color inst = gameObject.guiTexture.color;
-		Color black = inst;
-		black.a = a;
+		Color black = gameObject.guiTexture.color;
+		black.a = 1;
 		gameObject.guiTexture.color = black;
 		townPlate.SetActive(true);
 		townPlate.transform.position = new Vector3(0,0,0);
@@ -183,8 +181,7 @@ public class GameControlTown : MonoBehaviour {
 				{    
 					float newAlpha = gameObject.guiTexture.color.a + Time.deltaTime * speed;
 					Color black1 = gameObject.guiTexture.color;
-					float c;
-					black1.a = c = newAlpha;
+					black1.a = newAlpha;
 					gameObject.guiTexture.color = black1;
 					
 					// Fading black raises alpha until 1, then hides the overlay and stops.
@@ -206,8 +203,7 @@ public class GameControlTown : MonoBehaviour {
 				{
 					float newAlpha = gameObject.guiTexture.color.a - Time.deltaTime * speed;
 					Color white1 = gameObject.guiTexture.color;
-					float c;
-					white1.a = c = newAlpha;
+					white1.a = newAlpha;
 					gameObject.guiTexture.color = white1;
 					
 					if(gameObject.guiTexture.color.a <= 0)
@@ -244,10 +240,8 @@ public class GameControlTown : MonoBehaviour {
 	/// </summary>
 	public virtual void FadeBlack()
 	{
-		float a = 0;
 		Color white = gameObject.guiTexture.color;
-		float b;
-		white.a = b = a;
+		white.a = 0;
 		gameObject.guiTexture.color = white;
 		fadeblack = true;
 		enableFade = true;
@@ -255,10 +249,8 @@ public class GameControlTown : MonoBehaviour {
 	
 	public virtual void FadeWhite()
 	{
-		float a = 1;
 		Color white = gameObject.guiTexture.color;
-		float b;
-		white.a = b = a;
+		white.a = 1;
 		gameObject.guiTexture.color = white;
 		fadewhite = true;
 		enableFade = true;
@@ -337,10 +329,8 @@ public class GameControlTown : MonoBehaviour {
 		soundmanager.RewardPlateSfx();
 		// Setting reward text
 		moneyText.guiText.text = "Reward : " + gold + "g";
-		float a = 1;
 		Color reward = moneyText.guiText.color;
-		float b;
-		reward.a = b = a;
+		reward.a = 1;
 		moneyText.guiText.color = reward;
 		
 		// Activating display
@@ -374,10 +364,8 @@ public class GameControlTown : MonoBehaviour {
 		soundmanager.AcceptQuestSfx();
 		// Setting reward text
 		rewardText.guiText.text = companionName + " Unlocked!";
-		float a = 1;
 		Color reward = rewardText.guiText.color;
-		float b;
-		reward.a = b = a;
+		reward.a = 1;
 		rewardText.guiText.color = reward;
 		
 		// Activating display
@@ -405,10 +393,8 @@ public class GameControlTown : MonoBehaviour {
 		soundmanager.AcceptQuestSfx();
 		// Setting reward text
 		rewardText.guiText.text = "Quest Accepted!";
-		float a = 1;
 		Color reward = rewardText.guiText.color;
-		float b;
-		reward.a = b = a;
+		reward.a = 1;
 		rewardText.guiText.color = reward;
 		
 		// Activating display
