@@ -20,12 +20,10 @@ public class SpecificEvent : MonoBehaviour
     {
         for (var i = 0; i < this.thingsToBlock.Length; i++)
         {
-            float newY;
             var forceCloseY = -100;
             var position = this.thingsToBlock[i].transform.position;
-            position.y = newY = forceCloseY;
-            var vector2Position = position;
-            this.thingsToBlock[i].transform.position = vector2Position;
+            position.y = forceCloseY;
+            this.thingsToBlock[i].transform.position = position;
         }
         // Reparenting before activation keeps the blockers in the uiDown hierarchy when they
         // appear.
