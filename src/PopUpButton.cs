@@ -37,10 +37,9 @@ public class PopUpButton : MonoBehaviour {
 	}
 	
 	public void Update () {
-		bool buttonenabled = true;
 		// Only a visible texture reacts. spamlock blocks presses while the pressed frame is
 		// showing.
-		if (guiTexture.enabled == buttonenabled && spamlock == false) {
+		if (guiTexture.enabled == true && spamlock == false) {
 			if (Input.touchCount > 0) {
 				for (int i = 0; i < Input.touchCount; i++) {
 					Touch touch = Input.GetTouch(i);
