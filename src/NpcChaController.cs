@@ -16,8 +16,7 @@ public class NpcChaController : MonoBehaviour {
 	/// </summary>
 	public virtual void FixedUpdate()
 	{
-		Vector3 vec = Vector3.zero;
-		character.Move(vec, 1.0f);
+		character.Move(Vector3.zero, 1.0f);
 	}
 	
 	public virtual void Main()
