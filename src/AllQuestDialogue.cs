@@ -78,9 +78,9 @@ public class AllQuestDialogue : MonoBehaviour {
 			
 			// Find is called a second time here. The lookup by string returns null if the
 			// component is missing, and then reading mapID on the next line throws.
-			GameControlTown Mapid = GameObject.Find("GameManagerTown").GetComponent("GameControlTown") as GameControlTown;
+			GameControlTown gamecontroltown = GameObject.Find("GameManagerTown").GetComponent("GameControlTown") as GameControlTown;
 			
-			mapID = Mapid.mapID;
+			mapID = gamecontroltown.mapID;
 			
 		}
 		
