@@ -133,9 +133,9 @@ public class PopUpManager : MonoBehaviour {
 				HidePopUp();
 				battleEndScene = false;
 				
-				GameControl gamecontrol2 = GameObject.Find("GameManager").GetComponent("GameControl") as GameControl;
+				GameControl gamecontrol = GameObject.Find("GameManager").GetComponent("GameControl") as GameControl;
 				
-				gamecontrol2.VictoryCalled();
+				gamecontrol.VictoryCalled();
 			} else if (unlockedMap) {
 				HidePopUp();
 				unlockedMap = false;
