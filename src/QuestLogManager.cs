@@ -119,14 +119,14 @@ public class QuestLogManager : MonoBehaviour
         }
     }
 
-    public virtual void UnHideButton(int m)
+    public virtual void UnHideButton(int npcid)
     {
-        npcButton[m].SetActive(true);
+        npcButton[npcid].SetActive(true);
     }
 
-    public virtual void HideButton(int n)
+    public virtual void HideButton(int npcid)
     {
-        npcButton[n].SetActive(false);
+        npcButton[npcid].SetActive(false);
     }
 
     /// <summary>
