@@ -56,8 +56,7 @@ public class ButtonItem : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool isEnabled = true;
-		if (GetComponent<GUITexture>().enabled == isEnabled && Input.touchCount > 0)
+		if (GetComponent<GUITexture>().enabled == true && Input.touchCount > 0)
 		{
 			// Every touch that begins on the button is checked, but the first use sets isClick, so
 			// one frame yields at most one use.

@@ -17,8 +17,7 @@ public class ButtonSlotConfirm : MonoBehaviour
 
     public virtual void Update()
     {
-        bool isEnabled = true;
-        if (this.guiTexture.enabled == isEnabled && Input.touchCount > 0)
+        if (this.guiTexture.enabled == true && Input.touchCount > 0)
         {
             for (var i = 0; i < Input.touchCount; i++)
             {
