@@ -27,8 +27,7 @@ public class ItemID_old : MonoBehaviour
 
     public virtual void Update()
     {
-        bool b = true;
-        if (guiTexture.enabled == b)
+        if (guiTexture.enabled == true)
         {
             if (Input.touchCount > 0)
                 for (int count = 0; count < Input.touchCount; count++)
