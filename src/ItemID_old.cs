@@ -66,25 +66,25 @@ public class ItemID_old : MonoBehaviour
     public virtual void DisplayItemInfo()
     {
         showItemInfo.SetActive(true);
-        GameObject item1 = GameObject.Find("ItemName_text");
-        GameObject item2 = GameObject.Find("ItemDescrip_text");
-        GameObject item3 = GameObject.Find("ItemPrice_text");
-        GameObject item4 = GameObject.Find("ItemUnit_text");
+        GameObject nameText = GameObject.Find("ItemName_text");
+        GameObject descriptionText = GameObject.Find("ItemDescrip_text");
+        GameObject priceText = GameObject.Find("ItemPrice_text");
+        GameObject unitText = GameObject.Find("ItemUnit_text");
         // Locked items show only their name and an unlock hint; price and quantity are blanked.
         if (!batchlock)
         {
-            item1.guiText.text = itemState.itemName[itemID];
-            item2.guiText.text = ("Description : " + itemState.itemDescription[itemID]);
-            item3.guiText.text = ("Price : " + itemState.itemPrice[itemID]);
-            item4.guiText.text = ("Quantity in Bag : " + itemState.itemUnit[itemID]);
+            nameText.guiText.text = itemState.itemName[itemID];
+            descriptionText.guiText.text = ("Description : " + itemState.itemDescription[itemID]);
+            priceText.guiText.text = ("Price : " + itemState.itemPrice[itemID]);
+            unitText.guiText.text = ("Quantity in Bag : " + itemState.itemUnit[itemID]);
         }
         else
         {
-            item1.guiText.text = itemState.itemName[itemID];
-            item3.guiText.text = String.Empty;
-            item4.guiText.text = String.Empty;
-            if (batchID == 1) item2.guiText.text = "\nPlease obtain 10 units of Item6\nto unlock items"; else
-                if (batchID == 2) item2.guiText.text = "\nPlease obtain 10 units of Item12\nto unlock items";
+            nameText.guiText.text = itemState.itemName[itemID];
+            priceText.guiText.text = String.Empty;
+            unitText.guiText.text = String.Empty;
+            if (batchID == 1) descriptionText.guiText.text = "\nPlease obtain 10 units of Item6\nto unlock items"; else
+                if (batchID == 2) descriptionText.guiText.text = "\nPlease obtain 10 units of Item12\nto unlock items";
         }
     }
 
