@@ -25,34 +25,34 @@ public class CheckInventory : MonoBehaviour
         var list = this.inventory.GetComponentsInChildren(typeof(Transform), true);
         if (list.Length - 1 != 0)
         {
-            for (int num = 1; num <= list.Length - 1; num++)
+            for (int childIndex = 1; childIndex <= list.Length - 1; childIndex++)
             {
                 // Destroy takes effect at the end of the frame, so the old children are taken out of
                 // the grid first, else Reposition would lay the new ones out behind them.
-                list[num].transform.parent = null;
-                UnityEngine.Object.Destroy(list[num].gameObject);
+                list[childIndex].transform.parent = null;
+                UnityEngine.Object.Destroy(list[childIndex].gameObject);
             }
         }
         // Item slot 0 is skipped; elsewhere selectedItemID 0 means nothing is selected.
-        for (int num3 = 1; num3 < this.itemState.itemUnit.Length; num3++)
+        for (int itemIndex = 1; itemIndex < this.itemState.itemUnit.Length; itemIndex++)
         {
-            if (this.itemState.itemUnit[num3] >= 1)
+            if (this.itemState.itemUnit[itemIndex] >= 1)
             {
-                Debug.Log(this.itemState.itemName[num3] + " : " + this.itemState.itemUnit[num3]);
-                var gameObject = NGUITools.AddChild(this.inventory, this.prefab);
-                var itemId = gameObject.GetComponent("ItemID") as ItemID;
-                itemId.itemID = this.itemState.itemID[num3];
-                gameObject.transform.Find("itemPic").gameObject.guiTexture.texture = this.itemState.itemTexture[num3];
+                Debug.Log(this.itemState.itemName[itemIndex] + " : " + this.itemState.itemUnit[itemIndex]);
+                var entry = NGUITools.AddChild(this.inventory, this.prefab);
+                var itemId = entry.GetComponent("ItemID") as ItemID;
+                itemId.itemID = this.itemState.itemID[itemIndex];
+                entry.transform.Find("itemPic").gameObject.guiTexture.texture = this.itemState.itemTexture[itemIndex];
                 // The sell button shows only while the store panel is open.
                 if (this.prefab.name == "PlayerItems")
                 {
                     if (GameObject.Find("StorePanel") != null)
                     {
-                        gameObject.transform.Find("ButtonSell").gameObject.guiTexture.enabled = true;
+                        entry.transform.Find("ButtonSell").gameObject.guiTexture.enabled = true;
                     }
                     else
                     {
-                        gameObject.transform.Find("ButtonSell").gameObject.guiTexture.enabled = false;
+                        entry.transform.Find("ButtonSell").gameObject.guiTexture.enabled = false;
                     }
                 }
                 // Grid and scroll view are reset after every added item, not just once at the end.
