@@ -70,20 +70,16 @@ public class PrepareSceneFX : MonoBehaviour {
 	/// </summary>
 	public virtual void FadingWarning()
 	{
-		float a = 1;
 		Color alpha = warningText.guiText.color;
-		float b;
-		alpha.a = b = a;
+		alpha.a = 1;
 		warningText.guiText.color = alpha;
 		warningText.guiText.enabled = true;
 		fadingtext.fadeOff = true;
 		fadingtext.timer = 0.8f;
 		fadingtext.StartFade();
 		
-		float c = 1;
 		Color alpha2 = warningBG.guiTexture.color;
-		float d;
-		alpha2.a = d = c;
+		alpha2.a = 1;
 		warningBG.guiTexture.color = alpha2;
 		warningBG.guiTexture.enabled = true;
 		fadingbg.fadeOff = true;
