@@ -70,17 +70,17 @@ public class PrepareSceneFX : MonoBehaviour {
 	/// </summary>
 	public virtual void FadingWarning()
 	{
-		Color alpha = warningText.guiText.color;
-		alpha.a = 1;
-		warningText.guiText.color = alpha;
+		Color textColor = warningText.guiText.color;
+		textColor.a = 1;
+		warningText.guiText.color = textColor;
 		warningText.guiText.enabled = true;
 		fadingtext.fadeOff = true;
 		fadingtext.timer = 0.8f;
 		fadingtext.StartFade();
 		
-		Color alpha2 = warningBG.guiTexture.color;
-		alpha2.a = 1;
-		warningBG.guiTexture.color = alpha2;
+		Color backgroundColor = warningBG.guiTexture.color;
+		backgroundColor.a = 1;
+		warningBG.guiTexture.color = backgroundColor;
 		warningBG.guiTexture.enabled = true;
 		fadingbg.fadeOff = true;
 		fadingbg.timer = 0.1f;
