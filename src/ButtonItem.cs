@@ -159,7 +159,7 @@ public class ButtonItem : MonoBehaviour
 			}
 			// Concatenating with an empty string turns the stock count into its label, for example
 			// 3 becomes "3".
-			cooldowntext.GetComponent<GUIText>().text = RuntimeServices.op_Addition(string.Empty, (object)amountItem);
+			cooldowntext.GetComponent<GUIText>().text = RuntimeServices.op_Addition(string.Empty, amountItem);
 		}
 		else if (itemID == -1)
 		{
@@ -174,7 +174,7 @@ public class ButtonItem : MonoBehaviour
 
 	public virtual void RefreshItemText()
 	{
-		cooldowntext.GetComponent<GUIText>().text = RuntimeServices.op_Addition(string.Empty, (object)amountItem);
+		cooldowntext.GetComponent<GUIText>().text = RuntimeServices.op_Addition(string.Empty, amountItem);
 	}
 
 	/// <summary>
@@ -210,7 +210,7 @@ public class ButtonItem : MonoBehaviour
 				// The stock is decremented even when no type flag is set, so the potion is used up
 				// with no effect.
 				amountItem--;
-				cooldowntext.GetComponent<GUIText>().text = RuntimeServices.op_Addition(string.Empty, (object)amountItem);
+				cooldowntext.GetComponent<GUIText>().text = RuntimeServices.op_Addition(string.Empty, amountItem);
 				// The new count is written back by itemID and saved on every use, so the slot and
 				// the store never drift apart.
 				storedata.potionAmount[itemID] = amountItem;
