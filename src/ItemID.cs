@@ -3,7 +3,7 @@ using UnityEngine;
 public class ItemID : MonoBehaviour {
 	
 	/// <summary>
-	/// Never set or read in the code shown.
+	/// Never set or read.
 	/// </summary>
 	private ItemState itemState; //potion - item - skill
 	public int itemID;
