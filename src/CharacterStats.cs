@@ -167,9 +167,9 @@ public class CharacterStats : DmgManager
             timer += Time.deltaTime;
             if ((timer >= timerMax))
             {
-                ((UnityEngine.Component)gameObject.transform).gameObject.layer = 0;
+                gameObject.layer = 0;
                 getHitSuper = false;
-                timer = ((int)(0));
+                timer = 0;
             }
         }
 
@@ -197,23 +197,23 @@ public class CharacterStats : DmgManager
 
         if ((HP < 0))
         {
-            HP = ((int)(0));
+            HP = 0;
         }
 
         // MainDamage is rebuilt every frame, so writes to it elsewhere are overwritten. Change
         // BaseDamage or DamageInventory instead.
-        MainDamage = ((int)((BaseDamage + DamageInventory)));
+        MainDamage = BaseDamage + DamageInventory;
         // Worked example: with AttackSpeedInventory 0.3 and ForceSpeedAttackByAGI set, AttackSpeed
         // becomes 0.5. With no inventory bonus it is 0.2, or 0 when the flag is off.
         if ((AttackSpeedInventory > 0))
         {
             if (ForceSpeedAttackByAGI)
             {
-                AttackSpeed = ((float)((AttackSpeedInventory + 0.2f)));
+                AttackSpeed = AttackSpeedInventory + 0.2f;
             }
             else
             {
-                AttackSpeed = ((float)(AttackSpeedInventory));
+                AttackSpeed = AttackSpeedInventory;
             }
 
         }
@@ -221,11 +221,11 @@ public class CharacterStats : DmgManager
         {
             if (ForceSpeedAttackByAGI)
             {
-                AttackSpeed = ((float)(0.2f));
+                AttackSpeed = 0.2f;
             }
             else
             {
-                AttackSpeed = ((int)(0));
+                AttackSpeed = 0;
             }
 
         }
@@ -234,10 +234,10 @@ public class CharacterStats : DmgManager
         // a negative attack speed. A value of exactly 0 is kept.
         if ((AttackSpeed < 0))
         {
-            AttackSpeed = ((float)(0.01f));
+            AttackSpeed = 0.01f;
         }
 
-        if ((((UnityEngine.Object)(character)) != null))
+        if ((character != null))
         {
             character.speedAttack = AttackSpeed;
         }
@@ -271,12 +271,12 @@ public class CharacterStats : DmgManager
     {
         if (thisIsPlayer)
         {
-            LEVEL = ((int)(storedata.playerLvl));
-            HP = ((int)((storedata.hitpoint + (LEVEL * 30))));
-            SP = ((int)((storedata.manapoint + (LEVEL * 30))));
-            BaseDamage = ((int)((storedata.baseDamage + (LEVEL * 10))));
-            HPregen = ((int)(storedata.hpRegen));
-            SPregen = ((int)(storedata.mpRegen));
+            LEVEL = storedata.playerLvl;
+            HP = storedata.hitpoint + (LEVEL * 30);
+            SP = storedata.manapoint + (LEVEL * 30);
+            BaseDamage = storedata.baseDamage + (LEVEL * 10);
+            HPregen = storedata.hpRegen;
+            SPregen = storedata.mpRegen;
             HPmax = HP;
             SPmax = SP;
             healthtext = GameObject.Find("healthtext");
@@ -288,11 +288,11 @@ public class CharacterStats : DmgManager
             redhealthWarning = GameObject.Find("redhealthWarning");
             // Skill slots 1 to 4 map to array indexes 0 to 3. CheckMpUsage relies on this mapping
             // through its slotnumber argument.
-            skillButton = ((GameObject[])(new GameObject[4]));
-            skillButton[0] = ((GameObject)(GameObject.Find("Skill01")));
-            skillButton[1] = ((GameObject)(GameObject.Find("Skill02")));
-            skillButton[2] = ((GameObject)(GameObject.Find("Skill03")));
-            skillButton[3] = ((GameObject)(GameObject.Find("Skill04")));
+            skillButton = new GameObject[4];
+            skillButton[0] = GameObject.Find("Skill01");
+            skillButton[1] = GameObject.Find("Skill02");
+            skillButton[2] = GameObject.Find("Skill03");
+            skillButton[3] = GameObject.Find("Skill04");
             buttonskill01 = ((ButtonSkill)(skillButton[0].GetComponent("ButtonSkill")));
             buttonskill02 = ((ButtonSkill)(skillButton[1].GetComponent("ButtonSkill")));
             buttonskill03 = ((ButtonSkill)(skillButton[2].GetComponent("ButtonSkill")));
@@ -505,8 +505,8 @@ public class CharacterStats : DmgManager
 
         if (((SoundHit != null) && SoundHit.Length > 0))
         {
-            int soundnum = ((int)(0));
-            soundnum = ((int)(UnityEngine.Random.Range(0, SoundHit.Length)));
+            int soundnum = 0;
+            soundnum = UnityEngine.Random.Range(0, SoundHit.Length);
             if ((SoundHit[soundnum] != null))
             {
                 AudioSource.PlayClipAtPoint(SoundHit[soundnum], transform.position);
@@ -514,22 +514,22 @@ public class CharacterStats : DmgManager
 
         }
 
-        if ((((UnityEngine.Object)(character)) != null))
+        if ((character != null))
         {
             character.GotHit(1);
         }
 
         // Every hit deals at least 1 point, so zero or negative incoming damage still registers.
-        int dmg = ((int)(damage));
+        int dmg = damage;
         if ((dmg < 1))
         {
-            dmg = ((int)(1));
+            dmg = 1;
         }
 
         killer = attacker;
         // damageMult is 1 by default and set to 0 by DeadOrRevive for the player. After that, hits
         // still play sound and show text but take no HP.
-        HP -= ((int)((dmg * damageMult)));
+        HP -= dmg * damageMult;
         // The floating text shows the damage before damageMult is applied.
         AddFloatingText(transform.position, dmg.ToString());
         velocityDamage = dirdamge;
@@ -574,8 +574,8 @@ public class CharacterStats : DmgManager
 
             if (((SoundHit != null) && SoundHit.Length > 0))
             {
-                int soundnum = ((int)(0));
-                soundnum = ((int)(UnityEngine.Random.Range(0, SoundHit.Length)));
+                int soundnum = 0;
+                soundnum = UnityEngine.Random.Range(0, SoundHit.Length);
                 if ((SoundHit[soundnum] != null))
                 {
                     AudioSource.PlayClipAtPoint(SoundHit[soundnum], transform.position);
@@ -583,7 +583,7 @@ public class CharacterStats : DmgManager
 
             }
 
-            if ((((UnityEngine.Object)(character)) != null))
+            if ((character != null))
             {
                 character.GotHitBySuper(1);
             }
@@ -599,12 +599,12 @@ public class CharacterStats : DmgManager
 
         }
 
-        return ((int)(superdamage));
+        return superdamage;
     }
 
     public override void AddParticle(Vector3 pos)
     {
-        if ((((UnityEngine.Object)(ParticleObject)) != null))
+        if ((ParticleObject != null))
         {
             // The particle and floating text instances are destroyed after 1 second.
             GameObject particleup = ((GameObject)(GameObject.Instantiate(ParticleObject, pos, transform.rotation)));
@@ -615,7 +615,7 @@ public class CharacterStats : DmgManager
 
     public virtual void AddFloatingText(Vector3 pos, string text)
     {
-        if ((((UnityEngine.Object)(FloatingText)) != null))
+        if ((FloatingText != null))
         {
             GameObject floattext = ((GameObject)(GameObject.Instantiate(FloatingText, pos, transform.rotation)));
             FloatText floattextcomponent = ((FloatText)(floattext.GetComponent("FloatText")));
@@ -635,7 +635,7 @@ public class CharacterStats : DmgManager
         if ((!chadeath))
         {
             HP += addhp;
-            if ((((UnityEngine.Object)(PotionHpFx)) != null))
+            if ((PotionHpFx != null))
             {
                 GameObject potionup = null;
                 potionup = ((GameObject)(GameObject.Instantiate(PotionHpFx, gameObject.transform.position, Quaternion.identity)));
@@ -653,7 +653,7 @@ public class CharacterStats : DmgManager
         if ((!chadeath))
         {
             SP += addmana;
-            if ((((UnityEngine.Object)(PotionMpFx)) != null))
+            if ((PotionMpFx != null))
             {
                 GameObject potionup = null;
                 potionup = ((GameObject)(GameObject.Instantiate(PotionMpFx, gameObject.transform.position, Quaternion.identity)));
@@ -693,20 +693,20 @@ public class CharacterStats : DmgManager
         GameObject invincibleup = null;
         invincibleup = ((GameObject)(GameObject.Instantiate(InvincibleFx, gameObject.transform.position, Quaternion.identity)));
         invincibleup.gameObject.transform.parent = gameObject.transform;
-        character.berserkSpeed = ((float)(0.2f));
+        character.berserkSpeed = 0.2f;
         yield return new WaitForSeconds(invincibleTime);
-        character.berserkSpeed = ((int)(0));
+        character.berserkSpeed = 0;
         GameObject.Destroy(invincibleup);
     }
 
     public virtual void StopHPRegen()
     {
-        HPregen = ((int)(0));
+        HPregen = 0;
     }
 
     public virtual void StopMPRegen()
     {
-        SPregen = ((int)(0));
+        SPregen = 0;
     }
 
     /// <summary>
@@ -717,7 +717,7 @@ public class CharacterStats : DmgManager
     {
         if ((thisIsPlayer))
         {
-            damageMult = ((int)(0));
+            damageMult = 0;
         }
         else
         {
@@ -749,9 +749,9 @@ public class CharacterStats : DmgManager
         {
             gameController.objectFollowing = null;
             chadeath = true;
-            HP = ((int)(0));
+            HP = 0;
             StopHPRegen();
-            if ((((UnityEngine.Object)(DeadbodyModel)) != null))
+            if ((DeadbodyModel != null))
             {
                 GameObject deadbody = ((GameObject)(GameObject.Instantiate(DeadbodyModel, gameObject.transform.position, gameObject.transform.rotation)));
                 // The dead body copies the live pose bone by bone and then receives the hit
@@ -833,8 +833,8 @@ public class CharacterStats : DmgManager
         gameController.enabled = true;
         character.StartMoveForRevive();
         chadeath = false;
-        HP = ((int)(100));
-        HPregen = ((int)(1));
+        HP = 100;
+        HPregen = 1;
         CharacterController controller = ((CharacterController)(GetComponent("CharacterController")));
         controller.enabled = true;
         healthtext.guiText.text = string.Empty + HP + "/" + HPmax;
@@ -852,7 +852,7 @@ public class CharacterStats : DmgManager
         {
             gameController.objectFollowing = null;
             chadeath = true;
-            HP = ((int)(0));
+            HP = 0;
             StopHPRegen();
             if ((!thisIsPlayer))
             {
@@ -881,23 +881,23 @@ public class CharacterStats : DmgManager
     /// </summary>
     public virtual void CopyTransformsRecurse(Transform src, Transform dst)
     {
-        dst.position = ((Vector3)(src.position));
-        dst.rotation = ((Quaternion)(src.rotation));
-        dst.localScale = ((Vector3)(src.localScale));
+        dst.position = src.position;
+        dst.rotation = src.rotation;
+        dst.localScale = src.localScale;
         System.Collections.IEnumerator enumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(dst);
         while (enumerator.MoveNext())
         {
             Transform child = ((Transform)(RuntimeServices.Coerce(enumerator.Current, typeof(Transform))));
-            Transform curSrc = ((Transform)(src.Find(child.name)));
+            Transform curSrc = src.Find(child.name);
             UnityScript.Lang.UnityRuntimeServices.Update(enumerator, ((Component)(child)));
-            if ((((UnityEngine.Object)(child.rigidbody)) != null))
+            if ((child.rigidbody != null))
             {
                 // One third of the hit direction is applied as force to each rigidbody part.
                 child.rigidbody.AddForce(velocityDamage/3f);
                 UnityScript.Lang.UnityRuntimeServices.Update(enumerator, ((Component)(child)));
             }
 
-            if ((((UnityEngine.Object)(curSrc)) != null))
+            if ((curSrc != null))
             {
                 CopyTransformsRecurse(curSrc, child);
                 UnityScript.Lang.UnityRuntimeServices.Update(enumerator, ((Component)(child)));
