@@ -505,8 +505,7 @@ public class CharacterStats : DmgManager
 
         if (((SoundHit != null) && SoundHit.Length > 0))
         {
-            int soundnum = 0;
-            soundnum = UnityEngine.Random.Range(0, SoundHit.Length);
+            int soundnum = UnityEngine.Random.Range(0, SoundHit.Length);
             if ((SoundHit[soundnum] != null))
             {
                 AudioSource.PlayClipAtPoint(SoundHit[soundnum], transform.position);
@@ -574,8 +573,7 @@ public class CharacterStats : DmgManager
 
             if (((SoundHit != null) && SoundHit.Length > 0))
             {
-                int soundnum = 0;
-                soundnum = UnityEngine.Random.Range(0, SoundHit.Length);
+                int soundnum = UnityEngine.Random.Range(0, SoundHit.Length);
                 if ((SoundHit[soundnum] != null))
                 {
                     AudioSource.PlayClipAtPoint(SoundHit[soundnum], transform.position);
@@ -637,8 +635,7 @@ public class CharacterStats : DmgManager
             HP += addhp;
             if ((PotionHpFx != null))
             {
-                GameObject potionup = null;
-                potionup = ((GameObject)(GameObject.Instantiate(PotionHpFx, gameObject.transform.position, Quaternion.identity)));
+                GameObject potionup = ((GameObject)(GameObject.Instantiate(PotionHpFx, gameObject.transform.position, Quaternion.identity)));
                 potionup.gameObject.transform.parent = gameObject.transform;
             }
 
@@ -655,8 +652,7 @@ public class CharacterStats : DmgManager
             SP += addmana;
             if ((PotionMpFx != null))
             {
-                GameObject potionup = null;
-                potionup = ((GameObject)(GameObject.Instantiate(PotionMpFx, gameObject.transform.position, Quaternion.identity)));
+                GameObject potionup = ((GameObject)(GameObject.Instantiate(PotionMpFx, gameObject.transform.position, Quaternion.identity)));
                 potionup.gameObject.transform.parent = gameObject.transform;
             }
 
@@ -673,8 +669,7 @@ public class CharacterStats : DmgManager
     /// </summary>
     public virtual IEnumerator BerserkerMode(int berserkPower)
     {
-        GameObject berserkup = null;
-        berserkup = ((GameObject)(GameObject.Instantiate(ParticleBerserk, gameObject.transform.position, Quaternion.identity)));
+        GameObject berserkup = ((GameObject)(GameObject.Instantiate(ParticleBerserk, gameObject.transform.position, Quaternion.identity)));
         berserkup.gameObject.transform.parent = gameObject.transform;
         DamageInventory = berserkPower;
         MultiHit multihit = ((MultiHit)(multiHitPrefab.GetComponent("MultiHit")));
@@ -690,8 +685,7 @@ public class CharacterStats : DmgManager
     /// </summary>
     public virtual IEnumerator InvincibleMode(int invincibleTime)
     {
-        GameObject invincibleup = null;
-        invincibleup = ((GameObject)(GameObject.Instantiate(InvincibleFx, gameObject.transform.position, Quaternion.identity)));
+        GameObject invincibleup = ((GameObject)(GameObject.Instantiate(InvincibleFx, gameObject.transform.position, Quaternion.identity)));
         invincibleup.gameObject.transform.parent = gameObject.transform;
         character.berserkSpeed = 0.2f;
         yield return new WaitForSeconds(invincibleTime);
