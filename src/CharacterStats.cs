@@ -314,10 +314,9 @@ public class CharacterStats : DmgManager
             // whole number: HP 37 of HPmax 120 gives 3700 / 120 = 30, which lands in the 0.2
             // warning band.
             healthPercentage = ((float)(((HP * 100) / HPmax)));
-            float num = healthPercentage / 100;
-            Vector3 vec = healthBar.localScale;
-            vec.x = num;
-            healthBar.localScale = vec;
+            Vector3 healthScale = healthBar.localScale;
+            healthScale.x = healthPercentage / 100;
+            healthBar.localScale = healthScale;
             healthtext.guiText.text = string.Empty + HP + "/" + HPmax;
             // Any bar scale at or below 0.09 is drawn as empty, so a sliver of health does not
             // leave a thin stub on screen.
@@ -370,10 +369,9 @@ public class CharacterStats : DmgManager
             // Mana uses the same truncated percentage as health. SPmax must be non-zero here, as
             // HPmax must be above.
             manaPercentage = ((float)(((SP * 100) / SPmax)));
-            float num2 = manaPercentage / 100;
-            Vector3 vec2 = manaBar.localScale;
-            vec2.x = num2;
-            manaBar.localScale = vec2;
+            Vector3 manaScale = manaBar.localScale;
+            manaScale.x = manaPercentage / 100;
+            manaBar.localScale = manaScale;
             manatext.guiText.text = string.Empty + SP + "/" + SPmax;
             if ((manaBar.localScale.x <= 0.09f))
             {
