@@ -50,7 +50,7 @@ public partial class HomingMissile : UnityEngine.MonoBehaviour {
             if(timer >= autoDestroyAfter)
                 {
                 explosionFX.transform.position = transform.position;
-                var  g = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(explosionFX);
+                UnityEngine.Object.Instantiate(explosionFX);
                 gameObject.collider.enabled = false;
                 // The missile is parked at startTarget and deactivated rather than destroyed, so
                 // it can be reused.
