@@ -77,10 +77,9 @@ public class AiChaController : MonoBehaviour
 						// Values 81 to 99 pass, so about 19 percent of attacking frames also try
 						// the skill.
 						if(Random.Range(0,100)>80){
-							ChaSkillBase skillbase1=null as ChaSkillBase;
-							skillbase1=gameObject.GetComponent("ChaSkillBase") as ChaSkillBase;
-							if(skillbase1){
-								skillbase1.DeployWithAttacking();
+							ChaSkillBase skillbase=gameObject.GetComponent("ChaSkillBase") as ChaSkillBase;
+							if(skillbase){
+								skillbase.DeployWithAttacking();
 							}
 						}
 					}
@@ -96,8 +95,7 @@ public class AiChaController : MonoBehaviour
 				// Keeps the nearest object per tag; a later tag overwrites the choice even if
 				// farther away.
 				for(int i=0;i<TargetTag.Length;i++){
-					GameObject[] objFind=null;
-					objFind=GameObject.FindGameObjectsWithTag(TargetTag[i]);
+					GameObject[] objFind=GameObject.FindGameObjectsWithTag(TargetTag[i]);
 					var distFind=float.MaxValue;
 					for(int x=0;x<objFind.Length;x++){
 						var distCalc=Vector3.Distance(objFind[x].gameObject.transform.position,gameObject.transform.position);
