@@ -17,17 +17,17 @@ public class ChaHeroDie : ChaDie
 
 	public override void OnDead ()
 	{
-		var temp = GameObject.Find("InterfaceManager").GetComponent("InterfaceManager") as InterfaceManager;
+		var interfacemanager = GameObject.Find("InterfaceManager").GetComponent("InterfaceManager") as InterfaceManager;
 		var cam = GameObject.Find("GameCameraTopDown").GetComponent("ChaTopdownController") as ChaTopdownController;
 		cam.enabled = false;
-		var obj = GameObject.Find("ObjectiveManager").GetComponent("ObjectiveManager") as ObjectiveManager;
-		if (obj.infinityMap)
+		var objectivemanager = GameObject.Find("ObjectiveManager").GetComponent("ObjectiveManager") as ObjectiveManager;
+		if (objectivemanager.infinityMap)
 		{
-			temp.hideUI();
+			interfacemanager.hideUI();
 			var game = GameObject.Find("GameManager").GetComponent("GameControl") as GameControl;
 			game.GameOverCalled();
 		}
 		else
-			temp.RevivePopUp(true); 
+			interfacemanager.RevivePopUp(true); 
 	}
 }
