@@ -46,8 +46,8 @@ public class SpawnEnemy : MonoBehaviour {
                 GameObject spawned = Instantiate(Objectman[indexSpawn], transform.position + new Vector3(Random.Range(-radius, radius), 0, Random.Range(-radius, radius)), Quaternion.identity) as GameObject;
                 if (infiniteMap) {
                     // Sets stats on the spawned copy, before its Start takes them as its maximums.
-                    CharacterStats temp = spawned.GetComponent("CharacterStats") as CharacterStats;
-                    temp.SetStats(enemyDmg, enemyHp, enemyPoint);
+                    CharacterStats stats = spawned.GetComponent("CharacterStats") as CharacterStats;
+                    stats.SetStats(enemyDmg, enemyHp, enemyPoint);
                 }
             }
         }
