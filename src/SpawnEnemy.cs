@@ -10,7 +10,7 @@ public class SpawnEnemy : MonoBehaviour {
     public int enemyCount = 10;
     public int radius;
     public string Type = "Enemy";
-    private float timetemp;
+    private float lastSpawnTime;
     private int indexSpawn;   
     public bool bossSpawn;
     public bool infiniteMap;
@@ -26,7 +26,7 @@ public class SpawnEnemy : MonoBehaviour {
         if (!bossSpawn)
             indexSpawn = Random.Range(0, Objectman.Length);
         gameObject.renderer.enabled = false;
-        timetemp = Time.time;
+        lastSpawnTime = Time.time;
     }
 
     public virtual void  Update (){
@@ -40,8 +40,8 @@ public class SpawnEnemy : MonoBehaviour {
             // The cap counts every scene object sharing the current prefab's tag, including those
             // from other spawners.
             GameObject [] sizeenemy = GameObject.FindGameObjectsWithTag (Objectman[indexSpawn].tag);
-            if ((sizeenemy.Length < enemyCount) && (Time.time > timetemp + timeSpawn)) {
-                timetemp = Time.time;
+            if ((sizeenemy.Length < enemyCount) && (Time.time > lastSpawnTime + timeSpawn)) {
+                lastSpawnTime = Time.time;
                 indexSpawn = Random.Range(0, Objectman.Length);
                 GameObject spawned = Instantiate(Objectman[indexSpawn], transform.position + new Vector3(Random.Range(-radius, radius), 0, Random.Range(-radius, radius)), Quaternion.identity) as GameObject;
                 if (infiniteMap) {
@@ -51,8 +51,8 @@ public class SpawnEnemy : MonoBehaviour {
                 }
             }
         }
-        else if ((bossSpawn) && (Time.time > timetemp + timeSpawn)) {
-                timetemp = Time.time;
+        else if ((bossSpawn) && (Time.time > lastSpawnTime + timeSpawn)) {
+                lastSpawnTime = Time.time;
                 // Each boss spawn uses the next prefab; bossAmount must not exceed
                 // Objectman.Length or the index runs past the end.
                 indexSpawn ++;
