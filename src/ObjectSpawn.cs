@@ -11,7 +11,7 @@ public class ObjectSpawn : MonoBehaviour
 	public int radius;
 	private StoreData storeData;
 	private int indexSpawn;
-	private float timetemp;
+	private float lastSpawnTime;
 	public bool Enabled = true;
 	public string ObjectType;
 	
@@ -24,7 +24,7 @@ public class ObjectSpawn : MonoBehaviour
 	public virtual void Start()
 	{
 		storeData = GameObject.Find("XmlStorage").GetComponent("StoreData") as StoreData;
-		timetemp = Time.time;
+		lastSpawnTime = Time.time;
 		
 		// An unmatched Type leaves indexSpawn at 0, so Objectman[0] is used.
 		if(Type == "Bandit")
@@ -50,9 +50,9 @@ public class ObjectSpawn : MonoBehaviour
 		// Counts every object in the scene with the prefab's tag, not only those this spawner
 		// made.
 		GameObject[] Objectmans = GameObject.FindGameObjectsWithTag(Objectman[indexSpawn].tag);
-		if(Objectmans.Length < itemCount && Time.time > timetemp + timeSpawn)
+		if(Objectmans.Length < itemCount && Time.time > lastSpawnTime + timeSpawn)
 		{
-			timetemp = Time.time;
+			lastSpawnTime = Time.time;
 			// Integer Range, so offsets run from -radius to radius-1 on x and z.
 			Instantiate(Objectman[indexSpawn], transform.position + new Vector3(UnityEngine.Random.Range(-radius, radius), 0, UnityEngine.Random.Range(-radius, radius)), Quaternion.identity);
 		}
