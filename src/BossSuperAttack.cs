@@ -81,25 +81,21 @@ public class BossSuperAttack : MonoBehaviour {
         } 
         while (fireMove == true&&fireSkill == true && clonedObject != null) { 
             if (movement == patternMove.followBoss) { 
-                float temp = gameObject.transform.position.x; 
-                Vector3 temp2 = clonedObject.transform.position; 
-                temp2.x = temp; 
-                clonedObject.transform.position = temp2; 
-                temp = gameObject.transform.position.z; 
-                temp2 = clonedObject.transform.position; 
-                temp2.z = temp; 
-                clonedObject.transform.position = temp2; 
+                Vector3 firePosition = clonedObject.transform.position; 
+                firePosition.x = gameObject.transform.position.x; 
+                clonedObject.transform.position = firePosition; 
+                firePosition = clonedObject.transform.position; 
+                firePosition.z = gameObject.transform.position.z; 
+                clonedObject.transform.position = firePosition; 
             }else if (movement == patternMove.spinning) { 
                 clonedObject.transform.Rotate(Vector3.up, spinSpeed, Space.World); 
             }else if (movement == patternMove.followNspin) { 
-                float temp = gameObject.transform.position.x; 
-                Vector3 temp2 = clonedObject.transform.position; 
-                temp2.x = temp; 
-                clonedObject.transform.position = temp2; 
-                temp = gameObject.transform.position.z; 
-                temp2 = clonedObject.transform.position; 
-                temp2.z = temp; 
-                clonedObject.transform.position = temp2; 
+                Vector3 firePosition = clonedObject.transform.position; 
+                firePosition.x = gameObject.transform.position.x; 
+                clonedObject.transform.position = firePosition; 
+                firePosition = clonedObject.transform.position; 
+                firePosition.z = gameObject.transform.position.z; 
+                clonedObject.transform.position = firePosition; 
                 clonedObject.transform.Rotate(Vector3.up, spinSpeed, Space.World); 
             } 
             yield return null; 
