@@ -55,10 +55,8 @@ public class SuperAttackCollider : MonoBehaviour {
 		if(enableScale){
 			if(shrinkUp){
 				if(transform.localScale.x < 0.1f || transform.localScale.x < 1.1f){
-					var tempX = transform.localScale.x+(0+scaleSpeed);
-					var tempV = transform.localScale;	tempV.x = tempX;	transform.localScale = tempV;
-					var tempZ = transform.localScale.z+(0+scaleSpeed);
-					var tempS = transform.localScale;	tempS.z = tempZ;	transform.localScale = tempS;
+					var scale = transform.localScale;	scale.x += scaleSpeed;	transform.localScale = scale;
+					scale = transform.localScale;	scale.z += scaleSpeed;	transform.localScale = scale;
 				}
 					
 				if(transform.localScale.x > 1){
@@ -70,10 +68,8 @@ public class SuperAttackCollider : MonoBehaviour {
 			if(shrinkDown){
 				
 				if(transform.localScale.x > 1.1f || transform.localScale.x > 0.1f){
-					var tempX = transform.localScale.x-(0+scaleSpeed);
-					var tempV = transform.localScale;	tempV.x = tempX;	transform.localScale = tempV;
-					var tempZ = transform.localScale.z-(0+scaleSpeed);
-					var tempS = transform.localScale;	tempS.z = tempZ;	transform.localScale = tempS;
+					var scale = transform.localScale;	scale.x -= scaleSpeed;	transform.localScale = scale;
+					scale = transform.localScale;	scale.z -= scaleSpeed;	transform.localScale = scale;
 				}
 					
 				
