@@ -210,8 +210,7 @@ public class SuperAttack : MonoBehaviour {
 		yield return new WaitForSeconds(animateObj.animation[attackanimation.name].length*whenHitFxOutTime);
 		hitFX.transform.position = animateObj.transform.position;
 		// Only the height is shifted by hitFXoffset. X and Z stay at animateObj.
-		var tempY = animateObj.transform.position.y+hitFXoffset;
-		var tempH = hitFX.transform.position;	tempH.y = tempY;	hitFX.transform.position = tempH;
+		var hitPosition = hitFX.transform.position;	hitPosition.y = animateObj.transform.position.y+hitFXoffset;	hitFX.transform.position = hitPosition;
 		hitFX.transform.rotation = gameObject.transform.rotation;
 		GameObject cloneHitFX = Instantiate(hitFX) as GameObject;
 		Destroy(cloneHitFX,2);
