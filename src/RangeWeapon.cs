@@ -31,9 +31,9 @@ public class RangeWeapon : MonoBehaviour {
 		if(!other.collider.isTrigger &&
 		  other.gameObject.tag != Owner.gameObject.tag)
 		{ 										//If Collider isn't a Trigger and we didn't hit Self		
-			DmgManager a = other.GetComponent("DmgManager") as DmgManager; 		//Get Damage Receiver
-			if(a){		     								//If There is one
-				a.ApplayDamage(Damage, Vector3.zero, Owner); 		//Send Damage to hit box
+			DmgManager dmgmanager = other.GetComponent("DmgManager") as DmgManager; 		//Get Damage Receiver
+			if(dmgmanager){		     								//If There is one
+				dmgmanager.ApplayDamage(Damage, Vector3.zero, Owner); 		//Send Damage to hit box
 			}
 			// It is destroyed on any valid hit, even with no DmgManager.
 			Destroy(gameObject); 	//Destroy Bullet when hit 							
