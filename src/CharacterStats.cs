@@ -6,9 +6,9 @@ using UnityEngine;
 [Serializable]
 public class CharacterStats : DmgManager
 {
-    public bool thisIsPlayer = new bool();
+    public bool thisIsPlayer;
 
-    public bool thisIsBoss = new bool();
+    public bool thisIsBoss;
 
     public AudioClip[] SoundHit;
 
@@ -75,7 +75,7 @@ public class CharacterStats : DmgManager
     public int BaseSPmax = 10;
 
     [HideInInspector]
-    public bool chadeath = new bool();
+    public bool chadeath;
 
     private int Defend = 2;
 
@@ -123,9 +123,9 @@ public class CharacterStats : DmgManager
 
     private int damageMult = 1;
 
-    private bool deadPlayed = new bool();
+    private bool deadPlayed;
 
-    private bool getHitSuper = new bool();
+    private bool getHitSuper;
 
     private float timer = 0;
 
@@ -133,7 +133,7 @@ public class CharacterStats : DmgManager
 
     private GameObject multiHitPrefab;
 
-    public bool sinkDown = new bool();
+    public bool sinkDown;
 
     public GameObject redhealthWarning;
 
