@@ -280,7 +280,7 @@ public class LoginClick : MonoBehaviour
 	public virtual void googleCallback(bool success){
 		if(success){
 			Debug.Log("Authentication successful");
-			string tomatoUser = "Username: " + ((ILocalUser)Social.localUser).userName + "\nUser ID: " + ((ILocalUser)Social.localUser).id;
+			string tomatoUser = "Username: " + Social.localUser.userName + "\nUser ID: " + Social.localUser.id;
 			Debug.Log(tomatoUser);
 			floatText.SetActive(false);
 			StartCoroutine(GoogleHandler());
@@ -300,7 +300,7 @@ public class LoginClick : MonoBehaviour
 		string googleID = null;
 		floatText.SetActive(true);
 		floatText.guiText.text = "Authenticating.";
-		googleID = ((ILocalUser)Social.localUser).id;
+		googleID = Social.localUser.id;
 		Debug.Log ("Start with "+googleID);
 		WWWForm loginFormGoogle = new WWWForm ();
 		loginFormGoogle.AddField ("googleID", googleID);
@@ -354,11 +354,11 @@ public class LoginClick : MonoBehaviour
 	public virtual IEnumerator RegisterGoogle(int userID){
 		floatText.SetActive(true);
 		floatText.guiText.text = "Registering.";
-		string gooname = ((ILocalUser)Social.localUser).userName;
+		string gooname = Social.localUser.userName;
 		WWWForm loginForm02 = new WWWForm();
 		loginForm02.AddField("userID", userID);
 		loginForm02.AddField("Googlemail", gooname);
-		loginForm02.AddField("GoogleID", ((ILocalUser)Social.localUser).id);
+		loginForm02.AddField("GoogleID", Social.localUser.id);
 		loginForm02.AddField("action", "GoogleRegister");
 		WWW Registergoo = new WWW ("http://203.0.113.12/~gameftp/saladinbackend/sld_php/registerUser.php", loginForm02);
 		yield return Registergoo;
