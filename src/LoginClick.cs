@@ -124,19 +124,19 @@ public class LoginClick : MonoBehaviour
 
 	public virtual void LoginCallback (FBResult result)
 	{
-		string tomatoLogin;
+		string loginResponse;
 		if (result.Error != null) {
 			floatText.SetActive (false);
 			warningPopUp.SetActive (true);
-			tomatoLogin = "Error Response:\n" + result.Error;
+			loginResponse = "Error Response:\n" + result.Error;
 		} else if (!FB.IsLoggedIn) {
 			floatText.SetActive (false);
 			warningPopUp.SetActive (true);
-			tomatoLogin = "Login cancelled by Player";
+			loginResponse = "Login cancelled by Player";
 			Debug.Log ("Login cancelled by player");
 		} else {
 			floatText.SetActive (false);
-			tomatoLogin = "Login was successful!";
+			loginResponse = "Login was successful!";
 			Debug.Log ("FB Login successful");
 		}
 		checkLogin();
@@ -144,18 +144,18 @@ public class LoginClick : MonoBehaviour
 
 	public virtual void APICallback (FBResult result)
 	{
-		string tomatoString;
+		string response;
         if (result.Error != null)
         {
-            tomatoString = "Error Response:\n" + result.Error;
-            Debug.Log("Respond Error : " + tomatoString);
+            response = "Error Response:\n" + result.Error;
+            Debug.Log("Respond Error : " + response);
         } 
         else
         {
-            tomatoString = result.Text;
+            response = result.Text;
             Debug.Log("Last : " + result.Text);
 
-            IDictionary fbDict = Json.Deserialize(tomatoString) as IDictionary;
+            IDictionary fbDict = Json.Deserialize(response) as IDictionary;
 
             if(fbDict["email"] == null || fbDict["email"].ToString() == "") {
                 fbname = fbDict["link"].ToString();
@@ -164,7 +164,7 @@ public class LoginClick : MonoBehaviour
                 fbname = fbDict["email"].ToString();
             }
             
-            Debug.Log("Last Respond : " + tomatoString);
+            Debug.Log("Last Respond : " + response);
             Debug.Log("FB Respond: " + fbname);
 
             StartCoroutine(FbHandler(FB.UserId));
@@ -173,8 +173,8 @@ public class LoginClick : MonoBehaviour
 
 	public virtual void CallFBAPI ()
 	{
-        var tomatofb = new WWWForm();
-		FB.API ("/" + FB.UserId + "?fields=email,link&access_token=" + FB.AccessToken, HttpMethod.GET, APICallback, tomatofb);
+        var emptyForm = new WWWForm();
+		FB.API ("/" + FB.UserId + "?fields=email,link&access_token=" + FB.AccessToken, HttpMethod.GET, APICallback, emptyForm);
 	}
 
 	public virtual void checkLogin ()
@@ -280,8 +280,8 @@ public class LoginClick : MonoBehaviour
 	public virtual void googleCallback(bool success){
 		if(success){
 			Debug.Log("Authentication successful");
-			string tomatoUser = "Username: " + Social.localUser.userName + "\nUser ID: " + Social.localUser.id;
-			Debug.Log(tomatoUser);
+			string userInfo = "Username: " + Social.localUser.userName + "\nUser ID: " + Social.localUser.id;
+			Debug.Log(userInfo);
 			floatText.SetActive(false);
 			StartCoroutine(GoogleHandler());
 		} else {
@@ -324,10 +324,10 @@ public class LoginClick : MonoBehaviour
 				Debug.Log ("Init : " + googleRegister.text);
 				IDictionary googleDict01 = Json.Deserialize(googleRegister.text) as IDictionary;
 				string googleStat = googleDict01 == null ? googleRegister.error : googleDict01["Status"].ToString();
-				var tomatoUser = googleDict01 == null ? null : googleDict01["userID"];
+				var freeUserID = googleDict01 == null ? null : googleDict01["userID"];
                 if (googleStat == "Success")
                 {
-                    StartCoroutine(RegisterGoogle(System.Int32.Parse(tomatoUser.ToString())));
+                    StartCoroutine(RegisterGoogle(System.Int32.Parse(freeUserID.ToString())));
                 }
                 else
                 {
