@@ -319,19 +319,19 @@ public class LoginClick : MonoBehaviour
 			//Check Uesr ID
 			if(storeData.userID == 0){
 				//Get free id and register
-				WWW googleRegister = new WWW("http://203.0.113.12/~gameftp/saladinbackend/sld_php/init.php");
-				yield return googleRegister;
-				Debug.Log ("Init : " + googleRegister.text);
-				IDictionary googleDict01 = Json.Deserialize(googleRegister.text) as IDictionary;
-				string googleStat = googleDict01 == null ? googleRegister.error : googleDict01["Status"].ToString();
-				var freeUserID = googleDict01 == null ? null : googleDict01["userID"];
-                if (googleStat == "Success")
+				WWW googleInit = new WWW("http://203.0.113.12/~gameftp/saladinbackend/sld_php/init.php");
+				yield return googleInit;
+				Debug.Log ("Init : " + googleInit.text);
+				IDictionary initDict = Json.Deserialize(googleInit.text) as IDictionary;
+				string initStatus = initDict == null ? googleInit.error : initDict["Status"].ToString();
+				var freeUserID = initDict == null ? null : initDict["userID"];
+                if (initStatus == "Success")
                 {
                     StartCoroutine(RegisterGoogle(System.Int32.Parse(freeUserID.ToString())));
                 }
                 else
                 {
-                    Debug.Log ("Register init fail : " + googleRegister.text);
+                    Debug.Log ("Register init fail : " + googleInit.text);
                 }
 			}
 			else
