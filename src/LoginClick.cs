@@ -242,12 +242,12 @@ public class LoginClick : MonoBehaviour
 	{
 		floatText.SetActive (true);
 		floatText.guiText.text = "Registering.";
-		WWWForm loginForm01 = new WWWForm ();
-		loginForm01.AddField ("userID", userID);
-		loginForm01.AddField ("FBemail", fbname);
-		loginForm01.AddField ("FBID", fbID);
-		loginForm01.AddField ("action", "FBRegister");
-		WWW Registerfb = new WWW ("http://203.0.113.12/~gameftp/saladinbackend/sld_php/registerUser.php", loginForm01);
+		WWWForm registerForm = new WWWForm ();
+		registerForm.AddField ("userID", userID);
+		registerForm.AddField ("FBemail", fbname);
+		registerForm.AddField ("FBID", fbID);
+		registerForm.AddField ("action", "FBRegister");
+		WWW Registerfb = new WWW ("http://203.0.113.12/~gameftp/saladinbackend/sld_php/registerUser.php", registerForm);
 		yield return Registerfb;
 		Debug.Log ("Register : " + Registerfb.text);
 		floatText.SetActive (false);
@@ -355,12 +355,12 @@ public class LoginClick : MonoBehaviour
 		floatText.SetActive(true);
 		floatText.guiText.text = "Registering.";
 		string gooname = Social.localUser.userName;
-		WWWForm loginForm02 = new WWWForm();
-		loginForm02.AddField("userID", userID);
-		loginForm02.AddField("Googlemail", gooname);
-		loginForm02.AddField("GoogleID", Social.localUser.id);
-		loginForm02.AddField("action", "GoogleRegister");
-		WWW Registergoo = new WWW ("http://203.0.113.12/~gameftp/saladinbackend/sld_php/registerUser.php", loginForm02);
+		WWWForm registerForm = new WWWForm();
+		registerForm.AddField("userID", userID);
+		registerForm.AddField("Googlemail", gooname);
+		registerForm.AddField("GoogleID", Social.localUser.id);
+		registerForm.AddField("action", "GoogleRegister");
+		WWW Registergoo = new WWW ("http://203.0.113.12/~gameftp/saladinbackend/sld_php/registerUser.php", registerForm);
 		yield return Registergoo;
 		Debug.Log ("Register : " + Registergoo.text);
 		floatText.SetActive (false);
