@@ -37,8 +37,7 @@ public void Start ()
 // Update is called once per frame
 public void Update ()
 {
-	var touchedTrue = true;
-	if(gameObject.guiTexture.enabled == touchedTrue && Input.touchCount > 0)
+	if(gameObject.guiTexture.enabled && Input.touchCount > 0)
 	{
 		for (var i = 0; i < Input.touchCount; i++)
 		{

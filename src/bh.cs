@@ -19,9 +19,7 @@ public class bh : MonoBehaviour
 	/// </summary>
 	public virtual void  Update (){
 		
-		bool confirmed = true;
-		
-		if(isDelete==confirmed)
+		if(isDelete)
 			storeData.DeleteXML();
 	}
 	
