@@ -43,8 +43,7 @@ public class testChat : MonoBehaviour {
 	
 	public void QuestLogOpen()
 	{
-		QuestLogManager questlog = null;
-		questlog = GameObject.Find("QuestLogManager").GetComponent("QuestLogManager") as QuestLogManager;
+		QuestLogManager questlog = GameObject.Find("QuestLogManager").GetComponent("QuestLogManager") as QuestLogManager;
 		questlog.BattlePopUp2();
 	}
 	
