@@ -83,8 +83,8 @@ public class updownloadFile : MonoBehaviour
 			yield break;
 		}
 		string dictstatus1 = dict1["Status"].ToString();
-		string dictlink1 = (string)dict1["Link"].ToString();
-		string dictname1 = (string)dict1["FileName"].ToString();
+		string dictlink1 = dict1["Link"].ToString();
+		string dictname1 = dict1["FileName"].ToString();
 		Debug.Log("Status = " + dictstatus1 + " Link = " + dictlink1 + " Name = " + dictname1);
 		
 		if (dictstatus1 == "Success")
