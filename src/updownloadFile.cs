@@ -76,22 +76,22 @@ public class updownloadFile : MonoBehaviour
 		yield return web;
 		
 		Debug.Log("Download Link = " + web.text);
-		IDictionary dict1 = Json.Deserialize(web.text) as IDictionary;
-		if (!string.IsNullOrEmpty(web.error) || dict1 == null)
+		IDictionary dict = Json.Deserialize(web.text) as IDictionary;
+		if (!string.IsNullOrEmpty(web.error) || dict == null)
 		{
 			Debug.Log("Error: " + web.error);
 			yield break;
 		}
-		string dictstatus1 = dict1["Status"].ToString();
-		string dictlink1 = dict1["Link"].ToString();
-		string dictname1 = dict1["FileName"].ToString();
-		Debug.Log("Status = " + dictstatus1 + " Link = " + dictlink1 + " Name = " + dictname1);
+		string status = dict["Status"].ToString();
+		string link = dict["Link"].ToString();
+		string savedFileName = dict["FileName"].ToString();
+		Debug.Log("Status = " + status + " Link = " + link + " Name = " + savedFileName);
 		
-		if (dictstatus1 == "Success")
+		if (status == "Success")
 		{ 
 			XmlDocument testXML = new XmlDocument();
 			testXML.XmlResolver = null;
-			testXML.Load(dictlink1);
+			testXML.Load(link);
 			byte[] testbyte = System.Text.Encoding.UTF8.GetBytes(testXML.OuterXml); 
 			string folder = Application.persistentDataPath;
 			string fullName = folder + "/SaveData.xml"; 
@@ -103,8 +103,8 @@ public class updownloadFile : MonoBehaviour
 		}
 		else
 		{
-			Debug.Log("Status = " + dictstatus1 + " Link = " + dictlink1 + " Name = " + dictname1);
-			if (dictlink1==string.Empty)
+			Debug.Log("Status = " + status + " Link = " + link + " Name = " + savedFileName);
+			if (link==string.Empty)
 				Debug.Log("No File Exist");
 		}
 	}
