@@ -30,10 +30,10 @@ public class updownloadFile : MonoBehaviour
 		updateDate = System.DateTime.Now;
 
 		Debug.Log("original is : " + updateDate);
-		string TestString = updateDate.ToString(); 
+		string dateString = updateDate.ToString(); 
 		loginForm00 = new WWWForm();
 		loginForm00.AddField("userID", storeData.userID);
-		loginForm00.AddField("latestUpdate", TestString);
+		loginForm00.AddField("latestUpdate", dateString);
 		updateDate_strUrl = string.Format(UPDATEDATE_URL);
 		Debug.Log("url = " + updateDate_strUrl);
 		updateDate_Response = new WWW(updateDate_strUrl, loginForm00);
@@ -89,13 +89,13 @@ public class updownloadFile : MonoBehaviour
 		
 		if (status == "Success")
 		{ 
-			XmlDocument testXML = new XmlDocument();
-			testXML.XmlResolver = null;
-			testXML.Load(link);
-			byte[] testbyte = System.Text.Encoding.UTF8.GetBytes(testXML.OuterXml); 
+			XmlDocument downloadedXML = new XmlDocument();
+			downloadedXML.XmlResolver = null;
+			downloadedXML.Load(link);
+			byte[] downloadedBytes = System.Text.Encoding.UTF8.GetBytes(downloadedXML.OuterXml); 
 			string folder = Application.persistentDataPath;
 			string fullName = folder + "/SaveData.xml"; 
-			System.IO.File.WriteAllBytes (fullName, testbyte);
+			System.IO.File.WriteAllBytes (fullName, downloadedBytes);
 			Debug.Log("DOWNLOAD SUCCESS");  
 			Debug.Log("Path = " + fullName);
 			storeData.PreLoadGame();
