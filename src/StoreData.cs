@@ -1055,7 +1055,6 @@ public class StoreData : MonoBehaviour {
 	
 	public void DeleteXML()
 	{
-		StreamWriter writer = null;
         FileInfo t = new FileInfo(FileLocation + "/" + FileName);
         print(Application.persistentDataPath);
 		
