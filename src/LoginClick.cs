@@ -124,19 +124,19 @@ public class LoginClick : MonoBehaviour
 
 	public virtual void LoginCallback (FBResult result)
 	{
-		string tomatoLogin;
+		string loginResponse;
 		if (result.Error != null) {
 			floatText.SetActive (false);
 			warningPopUp.SetActive (true);
-			tomatoLogin = "Error Response:\n" + result.Error;
+			loginResponse = "Error Response:\n" + result.Error;
 		} else if (!FB.IsLoggedIn) {
 			floatText.SetActive (false);
 			warningPopUp.SetActive (true);
-			tomatoLogin = "Login cancelled by Player";
+			loginResponse = "Login cancelled by Player";
 			Debug.Log ("Login cancelled by player");
 		} else {
 			floatText.SetActive (false);
-			tomatoLogin = "Login was successful!";
+			loginResponse = "Login was successful!";
 			Debug.Log ("FB Login successful");
 		}
 		checkLogin();
@@ -144,18 +144,18 @@ public class LoginClick : MonoBehaviour
 
 	public virtual void APICallback (FBResult result)
 	{
-		string tomatoString;
+		string response;
         if (result.Error != null)
         {
-            tomatoString = "Error Response:\n" + result.Error;
-            Debug.Log("Respond Error : " + tomatoString);
+            response = "Error Response:\n" + result.Error;
+            Debug.Log("Respond Error : " + response);
         } 
         else
         {
-            tomatoString = result.Text;
+            response = result.Text;
             Debug.Log("Last : " + result.Text);
 
-            IDictionary fbDict = Json.Deserialize(tomatoString) as IDictionary;
+            IDictionary fbDict = Json.Deserialize(response) as IDictionary;
 
             if(fbDict["email"] == null || fbDict["email"].ToString() == "") {
                 fbname = fbDict["link"].ToString();
@@ -164,7 +164,7 @@ public class LoginClick : MonoBehaviour
                 fbname = fbDict["email"].ToString();
             }
             
-            Debug.Log("Last Respond : " + tomatoString);
+            Debug.Log("Last Respond : " + response);
             Debug.Log("FB Respond: " + fbname);
 
             StartCoroutine(FbHandler(FB.UserId));
@@ -173,8 +173,8 @@ public class LoginClick : MonoBehaviour
 
 	public virtual void CallFBAPI ()
 	{
-        var tomatofb = new WWWForm();
-		FB.API ("/" + FB.UserId + "?fields=email,link&access_token=" + FB.AccessToken, HttpMethod.GET, APICallback, tomatofb);
+        var emptyForm = new WWWForm();
+		FB.API ("/" + FB.UserId + "?fields=email,link&access_token=" + FB.AccessToken, HttpMethod.GET, APICallback, emptyForm);
 	}
 
 	public virtual void checkLogin ()
@@ -242,12 +242,12 @@ public class LoginClick : MonoBehaviour
 	{
 		floatText.SetActive (true);
 		floatText.guiText.text = "Registering.";
-		WWWForm loginForm01 = new WWWForm ();
-		loginForm01.AddField ("userID", userID);
-		loginForm01.AddField ("FBemail", fbname);
-		loginForm01.AddField ("FBID", fbID);
-		loginForm01.AddField ("action", "FBRegister");
-		WWW Registerfb = new WWW ("http://203.0.113.12/~gameftp/saladinbackend/sld_php/registerUser.php", loginForm01);
+		WWWForm registerForm = new WWWForm ();
+		registerForm.AddField ("userID", userID);
+		registerForm.AddField ("FBemail", fbname);
+		registerForm.AddField ("FBID", fbID);
+		registerForm.AddField ("action", "FBRegister");
+		WWW Registerfb = new WWW ("http://203.0.113.12/~gameftp/saladinbackend/sld_php/registerUser.php", registerForm);
 		yield return Registerfb;
 		Debug.Log ("Register : " + Registerfb.text);
 		floatText.SetActive (false);
@@ -280,8 +280,8 @@ public class LoginClick : MonoBehaviour
 	public virtual void googleCallback(bool success){
 		if(success){
 			Debug.Log("Authentication successful");
-			string tomatoUser = "Username: " + ((ILocalUser)Social.localUser).userName + "\nUser ID: " + ((ILocalUser)Social.localUser).id;
-			Debug.Log(tomatoUser);
+			string userInfo = "Username: " + Social.localUser.userName + "\nUser ID: " + Social.localUser.id;
+			Debug.Log(userInfo);
 			floatText.SetActive(false);
 			StartCoroutine(GoogleHandler());
 		} else {
@@ -300,7 +300,7 @@ public class LoginClick : MonoBehaviour
 		string googleID = null;
 		floatText.SetActive(true);
 		floatText.guiText.text = "Authenticating.";
-		googleID = ((ILocalUser)Social.localUser).id;
+		googleID = Social.localUser.id;
 		Debug.Log ("Start with "+googleID);
 		WWWForm loginFormGoogle = new WWWForm ();
 		loginFormGoogle.AddField ("googleID", googleID);
@@ -319,19 +319,19 @@ public class LoginClick : MonoBehaviour
 			//Check Uesr ID
 			if(storeData.userID == 0){
 				//Get free id and register
-				WWW googleRegister = new WWW("http://203.0.113.12/~gameftp/saladinbackend/sld_php/init.php");
-				yield return googleRegister;
-				Debug.Log ("Init : " + googleRegister.text);
-				IDictionary googleDict01 = Json.Deserialize(googleRegister.text) as IDictionary;
-				string googleStat = googleDict01 == null ? googleRegister.error : googleDict01["Status"].ToString();
-				var tomatoUser = googleDict01 == null ? null : googleDict01["userID"];
-                if (googleStat == "Success")
+				WWW googleInit = new WWW("http://203.0.113.12/~gameftp/saladinbackend/sld_php/init.php");
+				yield return googleInit;
+				Debug.Log ("Init : " + googleInit.text);
+				IDictionary initDict = Json.Deserialize(googleInit.text) as IDictionary;
+				string initStatus = initDict == null ? googleInit.error : initDict["Status"].ToString();
+				var freeUserID = initDict == null ? null : initDict["userID"];
+                if (initStatus == "Success")
                 {
-                    StartCoroutine(RegisterGoogle(System.Int32.Parse(tomatoUser.ToString())));
+                    StartCoroutine(RegisterGoogle(System.Int32.Parse(freeUserID.ToString())));
                 }
                 else
                 {
-                    Debug.Log ("Register init fail : " + googleRegister.text);
+                    Debug.Log ("Register init fail : " + googleInit.text);
                 }
 			}
 			else
@@ -354,13 +354,13 @@ public class LoginClick : MonoBehaviour
 	public virtual IEnumerator RegisterGoogle(int userID){
 		floatText.SetActive(true);
 		floatText.guiText.text = "Registering.";
-		string gooname = ((ILocalUser)Social.localUser).userName;
-		WWWForm loginForm02 = new WWWForm();
-		loginForm02.AddField("userID", userID);
-		loginForm02.AddField("Googlemail", gooname);
-		loginForm02.AddField("GoogleID", ((ILocalUser)Social.localUser).id);
-		loginForm02.AddField("action", "GoogleRegister");
-		WWW Registergoo = new WWW ("http://203.0.113.12/~gameftp/saladinbackend/sld_php/registerUser.php", loginForm02);
+		string gooname = Social.localUser.userName;
+		WWWForm registerForm = new WWWForm();
+		registerForm.AddField("userID", userID);
+		registerForm.AddField("Googlemail", gooname);
+		registerForm.AddField("GoogleID", Social.localUser.id);
+		registerForm.AddField("action", "GoogleRegister");
+		WWW Registergoo = new WWW ("http://203.0.113.12/~gameftp/saladinbackend/sld_php/registerUser.php", registerForm);
 		yield return Registergoo;
 		Debug.Log ("Register : " + Registergoo.text);
 		floatText.SetActive (false);

@@ -30,10 +30,10 @@ public class updownloadFile : MonoBehaviour
 		updateDate = System.DateTime.Now;
 
 		Debug.Log("original is : " + updateDate);
-		string TestString = updateDate.ToString(); 
+		string dateString = updateDate.ToString(); 
 		loginForm00 = new WWWForm();
 		loginForm00.AddField("userID", storeData.userID);
-		loginForm00.AddField("latestUpdate", TestString);
+		loginForm00.AddField("latestUpdate", dateString);
 		updateDate_strUrl = string.Format(UPDATEDATE_URL);
 		Debug.Log("url = " + updateDate_strUrl);
 		updateDate_Response = new WWW(updateDate_strUrl, loginForm00);
@@ -76,26 +76,26 @@ public class updownloadFile : MonoBehaviour
 		yield return web;
 		
 		Debug.Log("Download Link = " + web.text);
-		IDictionary dict1 = Json.Deserialize(web.text) as IDictionary;
-		if (!string.IsNullOrEmpty(web.error) || dict1 == null)
+		IDictionary dict = Json.Deserialize(web.text) as IDictionary;
+		if (!string.IsNullOrEmpty(web.error) || dict == null)
 		{
 			Debug.Log("Error: " + web.error);
 			yield break;
 		}
-		string dictstatus1 = dict1["Status"].ToString();
-		string dictlink1 = (string)dict1["Link"].ToString();
-		string dictname1 = (string)dict1["FileName"].ToString();
-		Debug.Log("Status = " + dictstatus1 + " Link = " + dictlink1 + " Name = " + dictname1);
+		string status = dict["Status"].ToString();
+		string link = dict["Link"].ToString();
+		string savedFileName = dict["FileName"].ToString();
+		Debug.Log("Status = " + status + " Link = " + link + " Name = " + savedFileName);
 		
-		if (dictstatus1 == "Success")
+		if (status == "Success")
 		{ 
-			XmlDocument testXML = new XmlDocument();
-			testXML.XmlResolver = null;
-			testXML.Load(dictlink1);
-			byte[] testbyte = System.Text.Encoding.UTF8.GetBytes(testXML.OuterXml); 
+			XmlDocument downloadedXML = new XmlDocument();
+			downloadedXML.XmlResolver = null;
+			downloadedXML.Load(link);
+			byte[] downloadedBytes = System.Text.Encoding.UTF8.GetBytes(downloadedXML.OuterXml); 
 			string folder = Application.persistentDataPath;
 			string fullName = folder + "/SaveData.xml"; 
-			System.IO.File.WriteAllBytes (fullName, testbyte);
+			System.IO.File.WriteAllBytes (fullName, downloadedBytes);
 			Debug.Log("DOWNLOAD SUCCESS");  
 			Debug.Log("Path = " + fullName);
 			storeData.PreLoadGame();
@@ -103,8 +103,8 @@ public class updownloadFile : MonoBehaviour
 		}
 		else
 		{
-			Debug.Log("Status = " + dictstatus1 + " Link = " + dictlink1 + " Name = " + dictname1);
-			if (dictlink1==string.Empty)
+			Debug.Log("Status = " + status + " Link = " + link + " Name = " + savedFileName);
+			if (link==string.Empty)
 				Debug.Log("No File Exist");
 		}
 	}
