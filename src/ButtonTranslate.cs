@@ -58,14 +58,14 @@ public class ButtonTranslate : MonoBehaviour
         // Hides the highlight and clears the item details because the selected item scrolls away
         // with the page.
         highLight.SetActive(false);
-        GameObject item1 = GameObject.Find("ItemName_text");
-        GameObject item2 = GameObject.Find("ItemDescrip_text");
-        GameObject item3 = GameObject.Find("ItemPrice_text");
-        GameObject item4 = GameObject.Find("ItemUnit_text");
-        item1.guiText.text = String.Empty;
-        item2.guiText.text = String.Empty;
-        item3.guiText.text = String.Empty;
-        item4.guiText.text = String.Empty;
+        GameObject itemNameText = GameObject.Find("ItemName_text");
+        GameObject itemDescriptionText = GameObject.Find("ItemDescrip_text");
+        GameObject itemPriceText = GameObject.Find("ItemPrice_text");
+        GameObject itemUnitText = GameObject.Find("ItemUnit_text");
+        itemNameText.guiText.text = String.Empty;
+        itemDescriptionText.guiText.text = String.Empty;
+        itemPriceText.guiText.text = String.Empty;
+        itemUnitText.guiText.text = String.Empty;
         AudioSource.PlayClipAtPoint(pushsound, transform.position);
         // Pulls an out-of-range page back to 0..maxPage before moving.
         if (itemPage >= maxPage) itemPage = maxPage; else if (itemPage <= 0) itemPage = 0;
