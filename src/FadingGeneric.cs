@@ -62,12 +62,12 @@ public class FadingGeneric : MonoBehaviour
                     // FADE ON
                     if (this.fadeGraphic) {
                         // We change the colors of the GameObject gradually as well
-                        float a_ = this.gameObject.guiTexture.color.a + (Time.deltaTime * this.speed);
+                        float alpha = this.gameObject.guiTexture.color.a + (Time.deltaTime * this.speed);
                         // Color is a struct: copy it, change alpha, then assign it back for the
                         // change to take effect.
-                        Color color_ = this.gameObject.guiTexture.color;
-                        color_.a = a_;
-                        this.gameObject.guiTexture.color = color_;
+                        Color color = this.gameObject.guiTexture.color;
+                        color.a = alpha;
+                        this.gameObject.guiTexture.color = color;
                         // Whe stop the fading process when the alpha reach the value we want
                         // 'fadeOn' will be 'false' and 'enableFade' will be 'false'
                         if (this.gameObject.guiTexture.color.a >= 1)
@@ -81,10 +81,10 @@ public class FadingGeneric : MonoBehaviour
                     }
                     else if (this.fadeText) {
                         // We change the colors of the GameObject gradually as well
-                        float a_1 = this.gameObject.guiText.color.a + (Time.deltaTime * this.speed);
-                        Color color_1 = this.gameObject.guiText.color;
-                        color_1.a = a_1;
-                        this.gameObject.guiText.color = color_1;
+                        float alpha = this.gameObject.guiText.color.a + (Time.deltaTime * this.speed);
+                        Color color = this.gameObject.guiText.color;
+                        color.a = alpha;
+                        this.gameObject.guiText.color = color;
                         // Whe stop the fading process when the alpha reach the value we want
                         // 'fadeOn' will be 'false' and 'enableFade' will be 'false'
                         if (this.gameObject.guiText.color.a >= 1)
@@ -100,10 +100,10 @@ public class FadingGeneric : MonoBehaviour
                     // FADE OFF
                     if (this.fadeGraphic) {
                         // We change the colors of the GameObject gradually as well
-                        float a_2 = this.gameObject.guiTexture.color.a - (Time.deltaTime * this.speed);
-                        Color color_2 = this.gameObject.guiTexture.color;
-                        color_2.a = a_2;
-                        this.gameObject.guiTexture.color = color_2;
+                        float alpha = this.gameObject.guiTexture.color.a - (Time.deltaTime * this.speed);
+                        Color color = this.gameObject.guiTexture.color;
+                        color.a = alpha;
+                        this.gameObject.guiTexture.color = color;
                         // We stop the fading process when the alpha reach the given value
                         // 'fadeOff' will be 'false' and 'enableFade' will be 'false'
                         if (this.gameObject.guiTexture.color.a <= 0)
@@ -117,10 +117,10 @@ public class FadingGeneric : MonoBehaviour
                     }
                     else if (this.fadeText) {
                         // We change the colors of the GameObject gradually as well
-                        float a_3 = this.gameObject.guiText.color.a - (Time.deltaTime * this.speed);
-                        Color color_3 = this.gameObject.guiText.color;
-                        color_3.a = a_3;
-                        this.gameObject.guiText.color = color_3;
+                        float alpha = this.gameObject.guiText.color.a - (Time.deltaTime * this.speed);
+                        Color color = this.gameObject.guiText.color;
+                        color.a = alpha;
+                        this.gameObject.guiText.color = color;
                         // We stop the fading process when the alpha reach the given value
                         // 'fadeOff' will be 'false' and 'enableFade' will be 'false'
                         if (this.gameObject.guiText.color.a <= 0)
