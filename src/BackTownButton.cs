@@ -48,9 +48,7 @@ public class BackTownButton : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool use_touch;
-		use_touch = true;
-		if(GetComponent<GUITexture>().enabled == use_touch && Input.touchCount > 0)
+		if(GetComponent<GUITexture>().enabled && Input.touchCount > 0)
 		{
 			for (int i = 0; i < (Input.touchCount); i++)
 			{

@@ -34,8 +34,7 @@ public class ButtonPopUpGeneric : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool isEnabled = true;
-		if (GetComponent<GUITexture>().enabled == isEnabled && Input.touchCount > 0)
+		if (GetComponent<GUITexture>().enabled && Input.touchCount > 0)
 		{
 			for (int i = 0; i < Input.touchCount; i++)
 			{

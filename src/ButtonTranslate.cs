@@ -33,8 +33,7 @@ public class ButtonTranslate : MonoBehaviour
 
     public virtual void Update()
     {
-        bool b = true;
-        if (guiTexture.enabled == b)
+        if (guiTexture.enabled)
         {
             if (Input.touchCount > 0)
                 for (int count = 0; count < Input.touchCount; count++)

@@ -130,11 +130,10 @@ if(StagePopOut_button)
  
 public void DisableGameStage()
 {
-bool flag=true;
 // Expects exactly seven entries in GameStagePopUp.
 for (i=0; i<7;i++)
 	{
-		if(GameStagePopUp[i].activeInHierarchy == flag)
+		if(GameStagePopUp[i].activeInHierarchy)
 			GameStagePopUp[i].SetActive(false);
 	}
 }

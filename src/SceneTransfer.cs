@@ -24,8 +24,7 @@ public class SceneTransfer : MonoBehaviour
 
     public virtual void Update()
     {
-        bool b = true;
-        if (guiTexture.enabled == b)
+        if (guiTexture.enabled)
         {
             if (Input.touchCount > 0)
                 for (int count = 0; count < Input.touchCount; count++)
