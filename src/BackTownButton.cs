@@ -56,7 +56,7 @@ public class BackTownButton : MonoBehaviour
 				touch = Input.GetTouch(i);
 				// Every touch that begins on the button starts a coroutine; spamlock keeps all but
 				// the first from acting.
-				if(touch.phase == TouchPhase.Began && ((GUIElement)(guiTexture)).HitTest(touch.position))
+				if(touch.phase == TouchPhase.Began && guiTexture.HitTest(touch.position))
 				{
 					StartCoroutine(TransitionScene());
 				}

@@ -37,7 +37,7 @@ public class GUIfollow : MonoBehaviour
         thisTransform = transform;
         if (useMainCamera) cam = Camera.main; else cam = cameraToUse;
         camTransform = cam.transform;
-        yield return new WaitForSeconds((float)5);
+        yield return new WaitForSeconds(5);
         gameObject.guiText.enabled = true;
         gameObject.guiTexture.enabled = true;
         starttrack = true;
