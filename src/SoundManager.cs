@@ -127,11 +127,11 @@ public float fadeSpeed;
 	public virtual void  PlayBattleMapMusic (){
 		fadeIn = true;
 		
-		int a;
+		int track;
 		// The integer Random.Range excludes its upper bound, so this picks 0, 1 or 2 and needs
 		// battle_music to hold at least three clips.
-		a = Random.Range (0,3);
-		map_music.audio.clip = battle_music[a];
+		track = Random.Range (0,3);
+		map_music.audio.clip = battle_music[track];
 		map_music.audio.Play();
 		map_ambience.SetActive(false);
 	}
