@@ -75,9 +75,8 @@ public class ButtonPopUpGeneric : MonoBehaviour
 				// Moving the object to layer 13 during the one-second fade keeps it from being hit
 				// again.
 				gameObject.layer = 13;
-				int townID = default(int);
 				ObjectiveManager objectivemanager = GameObject.Find("ObjectiveManager").GetComponent("ObjectiveManager") as ObjectiveManager;
-				townID = objectivemanager.townID;
+				int townID = objectivemanager.townID;
 				soundmanager.fadeOut = true;
 				yield return new WaitForSeconds(1.0f);
 				// Only town IDs 1 to 7 load a scene. Any other ID leaves the game on the victory
