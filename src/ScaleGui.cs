@@ -27,18 +27,15 @@ public class ScaleGui : MonoBehaviour {
 	{
 		if (GUI.Button(new Rect(20, 40, 80, 20), "AddForce"))
 		{
-			ChaMotor tempmove = null;
-			tempmove = testobj.GetComponent("ChaMotor") as ChaMotor;
-			AiChaController tempattk = null;
-			tempattk = testobj.GetComponent("AiChaController") as AiChaController;
+			ChaMotor tempmove = testobj.GetComponent("ChaMotor") as ChaMotor;
+			AiChaController tempattk = testobj.GetComponent("AiChaController") as AiChaController;
 
 			tempattk.StopAttack (stuntime);
 			tempmove.StopMovement (stuntime);
 		}
 		if (GUI.Button(new Rect(120, 40, 80, 20), "AddHit"))
 		{
-			CharacterStats testc = null;
-			testc = GameObject.Find("Saladin").GetComponent("CharacterStats") as CharacterStats;
+			CharacterStats testc = GameObject.Find("Saladin").GetComponent("CharacterStats") as CharacterStats;
 			StartCoroutine(testc.BerserkerMode (3));
 		}
 	}
