@@ -35,8 +35,8 @@ public class ScaleGui : MonoBehaviour {
 		}
 		if (GUI.Button(new Rect(120, 40, 80, 20), "AddHit"))
 		{
-			CharacterStats testc = GameObject.Find("Saladin").GetComponent("CharacterStats") as CharacterStats;
-			StartCoroutine(testc.BerserkerMode (3));
+			CharacterStats saladinStats = GameObject.Find("Saladin").GetComponent("CharacterStats") as CharacterStats;
+			StartCoroutine(saladinStats.BerserkerMode (3));
 		}
 	}
 }
