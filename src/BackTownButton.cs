@@ -48,9 +48,7 @@ public class BackTownButton : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool use_touch;
-		use_touch = true;
-		if(GetComponent<GUITexture>().enabled == use_touch && Input.touchCount > 0)
+		if(GetComponent<GUITexture>().enabled && Input.touchCount > 0)
 		{
 			for (int i = 0; i < (Input.touchCount); i++)
 			{
@@ -58,7 +56,7 @@ public class BackTownButton : MonoBehaviour
 				touch = Input.GetTouch(i);
 				// Every touch that begins on the button starts a coroutine; spamlock keeps all but
 				// the first from acting.
-				if(touch.phase == TouchPhase.Began && ((GUIElement)(guiTexture)).HitTest(touch.position))
+				if(touch.phase == TouchPhase.Began && guiTexture.HitTest(touch.position))
 				{
 					StartCoroutine(TransitionScene());
 				}
