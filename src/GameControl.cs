@@ -188,7 +188,7 @@ public class GameControl : MonoBehaviour
 		spawnBeam.Stop();
 		spawnBeam.Clear();
 		spawnBeam.Play();
-		player = (GameObject)Instantiate(playerPrefab, new Vector3(spawner.transform.position.x, spawner.transform.position.y, spawner.transform.position.z), Quaternion.identity);
+		player = (GameObject)Instantiate(playerPrefab, spawner.transform.position, Quaternion.identity);
 		player.tag = "Player";
 		player.name = "Saladin";
 		player.SetActive(true);

@@ -55,8 +55,7 @@ public class SuperAttackCollider : MonoBehaviour {
 		if(enableScale){
 			if(shrinkUp){
 				if(transform.localScale.x < 0.1f || transform.localScale.x < 1.1f){
-					var scale = transform.localScale;	scale.x += scaleSpeed;	transform.localScale = scale;
-					scale = transform.localScale;	scale.z += scaleSpeed;	transform.localScale = scale;
+					var scale = transform.localScale;	scale.x += scaleSpeed;	scale.z += scaleSpeed;	transform.localScale = scale;
 				}
 					
 				if(transform.localScale.x > 1){
@@ -68,8 +67,7 @@ public class SuperAttackCollider : MonoBehaviour {
 			if(shrinkDown){
 				
 				if(transform.localScale.x > 1.1f || transform.localScale.x > 0.1f){
-					var scale = transform.localScale;	scale.x -= scaleSpeed;	transform.localScale = scale;
-					scale = transform.localScale;	scale.z -= scaleSpeed;	transform.localScale = scale;
+					var scale = transform.localScale;	scale.x -= scaleSpeed;	scale.z -= scaleSpeed;	transform.localScale = scale;
 				}
 					
 				
